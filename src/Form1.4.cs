@@ -131,7 +131,7 @@ namespace Daily_Email
             // Orders are filtered on appointment date and sorted by IBNAT_Load_No, then No. The
             // load-total break further down depends on this sort, because it only compares each
             // order with the one right after it.
-            var clientso = new RestClient("https://erp.example:7448/ErpInstance/OData/Company('SAMPLE%20COMPANY')/salesorder?$select=No,External_Document_No,IBNAT_Customer_Appointment_No,IBNAT_Customer_Appointment_Date,IBNAT_Customer_Appointment_Time,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipping_Agent_Code95469,Shipment_Date78900,IBNAT_Appoint_Time,IBNAT_Load_No&$filter=IBNAT_Appoint_Date%20eq%20DateTime%27" + appointment + "T00:00:00.0000000%27&$orderby=IBNAT_Load_No,No");
+            var clientso = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/salesorder?$select=No,External_Document_No,IBNAT_Customer_Appointment_No,IBNAT_Customer_Appointment_Date,IBNAT_Customer_Appointment_Time,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipping_Agent_Code95469,Shipment_Date78900,IBNAT_Appoint_Time,IBNAT_Load_No&$filter=IBNAT_Appoint_Date%20eq%20DateTime%27" + appointment + "T00:00:00.0000000%27&$orderby=IBNAT_Load_No,No");
             // A timeout of -1 means the request waits with no time limit, so a stalled ERP leaves
             // the form frozen.
             clientso.Timeout = -1;
@@ -213,7 +213,7 @@ namespace Daily_Email
 
                 // Sales lines of this order only: Type Item, item numbers starting with A, sorted
                 // by location and item. sonbr goes into the filter as is.
-                var client = new RestClient("https://erp.example:7448/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + sonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
+                var client = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + sonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
@@ -621,7 +621,7 @@ namespace Daily_Email
             string tomsonbr = "";
             // Same query as today, sorted by load number so that orders of one load stay adjacent
             // for the load break below.
-            var tomclientso = new RestClient("https://erp.example:7448/ErpInstance/OData/Company('SAMPLE%20COMPANY')/salesorder?$select=No,External_Document_No,IBNAT_Customer_Appointment_No,IBNAT_Customer_Appointment_Date,IBNAT_Customer_Appointment_Time,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipping_Agent_Code95469,Shipment_Date78900,IBNAT_Appoint_Time,IBNAT_Load_No&$filter=IBNAT_Appoint_Date%20eq%20DateTime%27" + tomappointment + "T00:00:00.0000000%27&$orderby=IBNAT_Load_No,No");
+            var tomclientso = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/salesorder?$select=No,External_Document_No,IBNAT_Customer_Appointment_No,IBNAT_Customer_Appointment_Date,IBNAT_Customer_Appointment_Time,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipping_Agent_Code95469,Shipment_Date78900,IBNAT_Appoint_Time,IBNAT_Load_No&$filter=IBNAT_Appoint_Date%20eq%20DateTime%27" + tomappointment + "T00:00:00.0000000%27&$orderby=IBNAT_Load_No,No");
             tomclientso.Timeout = -1;
             var tomrequestso = new RestRequest(Method.GET);
             tomrequestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
@@ -685,7 +685,7 @@ namespace Daily_Email
                 try { tominvnbroNEXT = (tomstrso.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None))[tomii + 1].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString(); }
                 catch { }
 
-                var clientt = new RestClient("https://erp.example:7448/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + tomsonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
+                var clientt = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + tomsonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
                 clientt.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");

@@ -31,7 +31,7 @@ namespace Daily_Email
             // The query returns only orders not completely shipped, sorted by appointment date and
             // then order number. That sort order sets the row order and the grouping used in every
             // report.
-            var salesOrderClient = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/salesorder?$select=No,Location_Code,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipment_Date78900,IBNAT_Appoint_Time,Completely_Shipped36869&$filter=Completely_Shipped36869%20eq%20false%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + bookeddate + "T00:00:00.0000000%27&$orderby=IBNAT_Appoint_Date, No");
+            var salesOrderClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/salesorder?$select=No,Location_Code,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipment_Date78900,IBNAT_Appoint_Time,Completely_Shipped36869&$filter=Completely_Shipped36869%20eq%20false%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + bookeddate + "T00:00:00.0000000%27&$orderby=IBNAT_Appoint_Date, No");
             // A Timeout of -1 is used, so the request is not bounded by the client's usual
             // timeout.
             salesOrderClient.Timeout = -1;
@@ -147,7 +147,7 @@ namespace Daily_Email
                     string salesLines = "";
                     // Only lines of Type Item for this document are requested, so each grid row is
                     // one item line.
-                    var lineClient = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/IBBI_Sales_Line" + ("?" + "$select=" + "Document_No,Type,No,Quantity,Location_Code,Outstanding_Quantity" + "&" + "$filter=" + "Document_No%20eq%20%27" + "" + docnu + "" + "%27%20and%20Type%20eq%20%27Item%27"));
+                    var lineClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/IBBI_Sales_Line" + ("?" + "$select=" + "Document_No,Type,No,Quantity,Location_Code,Outstanding_Quantity" + "&" + "$filter=" + "Document_No%20eq%20%27" + "" + docnu + "" + "%27%20and%20Type%20eq%20%27Item%27"));
                     lineClient.Timeout = -1;
                     var lineRequest = new RestRequest(Method.GET);
                     lineRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
@@ -407,7 +407,7 @@ namespace Daily_Email
                         string reservations = "";
                         // Reservations are filtered to the NFFSALESDC location, this item and this
                         // order number.
-                        var reservationClient = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Reservations" + ("?" + "$select=" + "Item_No,Location_Code,Lot_No,Source_ID,Quantity_Base" + "&" + "$filter=" + "Location_Code%20eq%20%27NFFSALESDC%27%20and%20Item_No%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "" + "%27%20and%20Source_ID%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "" + "%27"));
+                        var reservationClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Reservations" + ("?" + "$select=" + "Item_No,Location_Code,Lot_No,Source_ID,Quantity_Base" + "&" + "$filter=" + "Location_Code%20eq%20%27NFFSALESDC%27%20and%20Item_No%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "" + "%27%20and%20Source_ID%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "" + "%27"));
                         reservationClient.Timeout = -1;
                         var reservationRequest = new RestRequest(Method.GET);
                         reservationRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");

@@ -21,6 +21,14 @@ namespace Daily_Email
                 webBrowserChangelog.Visible = true;
             }
         }
+        private void rad_ChangeLogDataSet_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rad_ChangeLogDataSet.Checked == true)
+            {
+                dg_changelogfiltered.Visible = true;
+                webBrowserChangelog.Visible = false;
+            }
+        }
         private void webBrowserChangelog_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
 
@@ -64,8 +72,8 @@ namespace Daily_Email
                 // Hides the report browser and every other grid, so only one loads view is on
                 // screen at a time.
                 webBrowserLoads.Visible = false;
-                dg_TodayDetails.Visible = true;
-                dg_TodaySummary.Visible = false;
+                dg_TodayDetails.Visible = false;
+                dg_TodaySummary.Visible = true;
                 dg_TomorrowDetails.Visible = false;
                 dg_TomorrowSummary.Visible = false;
 
@@ -85,8 +93,8 @@ namespace Daily_Email
             if (ra_LoadsTodayDetails.Checked==true)
             {
                 webBrowserLoads.Visible = false;
-                dg_TodayDetails.Visible = false;
-                dg_TodaySummary.Visible = true;
+                dg_TodayDetails.Visible = true;
+                dg_TodaySummary.Visible = false;
                 dg_TomorrowDetails.Visible = false;
                 dg_TomorrowSummary.Visible = false;
 
@@ -107,8 +115,8 @@ namespace Daily_Email
                 webBrowserLoads.Visible = false;
                 dg_TodayDetails.Visible = false;
                 dg_TodaySummary.Visible = false;
-                dg_TomorrowDetails.Visible = true;
-                dg_TomorrowSummary.Visible = false;
+                dg_TomorrowDetails.Visible = false;
+                dg_TomorrowSummary.Visible = true;
 
                 ra_LoadsReport.Font = new Font(ra_LoadsReport.Font, FontStyle.Regular);
                 ra_LoadsTodaySummary.Font = new Font(ra_LoadsTodaySummary.Font, FontStyle.Regular);
@@ -127,8 +135,8 @@ namespace Daily_Email
                 webBrowserLoads.Visible = false;
                 dg_TodayDetails.Visible = false;
                 dg_TodaySummary.Visible = false;
-                dg_TomorrowDetails.Visible = false;
-                dg_TomorrowSummary.Visible = true;
+                dg_TomorrowDetails.Visible = true;
+                dg_TomorrowSummary.Visible = false;
 
                 ra_LoadsReport.Font = new Font(ra_LoadsReport.Font, FontStyle.Regular);
                 ra_LoadsTodaySummary.Font = new Font(ra_LoadsTodaySummary.Font, FontStyle.Regular);

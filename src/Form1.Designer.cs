@@ -348,6 +348,7 @@ namespace Daily_Email
             this.bu_GroupboxEmailAdd.Name = "bu_GroupboxEmailAdd";
             this.bu_GroupboxEmailAdd.Size = new System.Drawing.Size(94, 25);
             this.bu_GroupboxEmailAdd.Text = "Add";
+            this.bu_GroupboxEmailAdd.Click += new System.EventHandler(this.bu_GroupboxEmailAdd_Click);
             // 
             // bu_GroupboxEmailRemove
             // 
@@ -355,6 +356,7 @@ namespace Daily_Email
             this.bu_GroupboxEmailRemove.Name = "bu_GroupboxEmailRemove";
             this.bu_GroupboxEmailRemove.Size = new System.Drawing.Size(100, 25);
             this.bu_GroupboxEmailRemove.Text = "Remove";
+            this.bu_GroupboxEmailRemove.Click += new System.EventHandler(this.bu_GroupboxEmailRemove_Click);
             // 
             // bu_GroupboxEmailSave
             // 
@@ -362,6 +364,7 @@ namespace Daily_Email
             this.bu_GroupboxEmailSave.Name = "bu_GroupboxEmailSave";
             this.bu_GroupboxEmailSave.Size = new System.Drawing.Size(100, 25);
             this.bu_GroupboxEmailSave.Text = "Save";
+            this.bu_GroupboxEmailSave.Click += new System.EventHandler(this.bu_GroupboxEmailSave_Click);
             // 
             // bu_GroupboxEmail
             // 
@@ -369,6 +372,7 @@ namespace Daily_Email
             this.bu_GroupboxEmail.Name = "bu_GroupboxEmail";
             this.bu_GroupboxEmail.Size = new System.Drawing.Size(128, 25);
             this.bu_GroupboxEmail.Text = "Send";
+            this.bu_GroupboxEmail.Click += new System.EventHandler(this.bu_GroupboxEmail_Click);
             // 
             // dateTimePicker2
             // 
@@ -760,6 +764,7 @@ namespace Daily_Email
             this.rad_ChangeLogDataSet.Name = "rad_ChangeLogDataSet";
             this.rad_ChangeLogDataSet.Size = new System.Drawing.Size(140, 24);
             this.rad_ChangeLogDataSet.Text = "DataSet";
+            this.rad_ChangeLogDataSet.CheckedChanged += new System.EventHandler(this.rad_ChangeLogDataSet_CheckedChanged);
             // 
             // dg_changelogfiltered
             // 

@@ -348,7 +348,7 @@ namespace Daily_Email
                     // NTC8 and NTC3 are rounded to one decimal only for display, after they have
                     // already been used in the math above.
                     NTC8 = Math.Round(Convert.ToDecimal(NTC8), 1).ToString();
-                    NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString();
+                    try { NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString(); } catch { }
 
                     // "#,##0.#" gives thousands separators and at most one decimal, e.g. 1234.56
                     // becomes "1,234.6" and 12.0 becomes "12". These strings are recomputed after
@@ -715,9 +715,7 @@ namespace Daily_Email
                     }
                     catch { }
 
-                    // The item lookup in the tomorrow part scans RowCount rows, while the unit
-                    // lookup below scans RowCount - 1.
-                    var itcnt = dgv_DataSetITEMS.RowCount;
+                    var itcnt = dgv_DataSetITEMS.RowCount - 1;
                     int it = 0;
                     string LBS1 = "";
                     string NTC3 = "";
@@ -810,7 +808,7 @@ namespace Daily_Email
 
 
                     NTC8 = Math.Round(Convert.ToDecimal(NTC8), 1).ToString();
-                    NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString();
+                    try { NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString(); } catch { }
 
                     tpcantott = tpcant.ToString("#,##0.#");
                     tpustott = tpust.ToString("#,##0.#");

@@ -65,7 +65,7 @@ namespace Tests
         {
             if (url == null)
             {
-                string data = Path.Combine(Path.GetTempPath(), "erp-paging-" + Guid.NewGuid());
+                string data = Path.Combine(Erp.Documents, "erp-paging");
                 Directory.CreateDirectory(data);
                 File.WriteAllText(Path.Combine(data, "IBBI_Sales_Line.json"), "[" + string.Join(",", new[] { "A100", "A200", "A300" }.Select((item, i) =>
                     $"{{\"Document_Type\":\"Order\",\"Document_No\":\"SO7001\",\"Line_No\":{(i + 1) * 10000},\"Sell_to_Customer_No\":\"C700\",\"Type\":\"Item\",\"No\":\"{item}\"}}")) + "]");

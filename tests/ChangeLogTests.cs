@@ -48,6 +48,8 @@ namespace Tests
         {
             Run("Sales Orders", "Quantity");
             CollectionAssert.AreEqual(new[] { "09:15:00", "10:05:00" }, Rows("dg_changelogfiltered").Select(r => r[3]));
+            Run("Sales Orders", "Quantity", "MLEE");
+            CollectionAssert.AreEqual(new[] { "10:05:00" }, Rows("dg_changelogfiltered").Select(r => r[3]));
             Run("Purchase Orders", "ALL", "JSMITH");
             CollectionAssert.AreEqual(new[] { new[] { "PO3001", "10000", DateTime.Today.ToString("yyyy-MM-dd"), "15:00:00", "JSMITH", "Unit Price", "4.2", "4.5", "", "", "" } }, Rows("dg_changelogfiltered"));
         }

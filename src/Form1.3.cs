@@ -281,6 +281,7 @@ namespace Daily_Email
                     var request = new RestRequest(Method.GET);
                     request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
                     var responsechangelog = client.Execute(request);
+                    if (!responsechangelog.IsSuccessful) { MessageBox.Show("Download failed: " + responsechangelog.StatusDescription + responsechangelog.ErrorMessage); return; }
                     // The response body is parsed as plain text with string splits, not as JSON.
                     string filter = responsechangelog.Content;
                     //"No":"0119-180FM"
@@ -401,6 +402,7 @@ namespace Daily_Email
                         request = new RestRequest(Method.GET);
                         request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
                         responsechangelog = client.Execute(request);
+                        if (!responsechangelog.IsSuccessful) { MessageBox.Show("Download failed: " + responsechangelog.StatusDescription + responsechangelog.ErrorMessage); return; }
                         filter = responsechangelog.Content;
                         //"No":"0119-180FM"
                         //Get my changelog items
@@ -500,6 +502,7 @@ namespace Daily_Email
                             request = new RestRequest(Method.GET);
                             request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
                             responsechangelog = client.Execute(request);
+                            if (!responsechangelog.IsSuccessful) { MessageBox.Show("Download failed: " + responsechangelog.StatusDescription + responsechangelog.ErrorMessage); return; }
                             filter = responsechangelog.Content;
                             //"No":"0119-180FM"
                             //Get my changelog items

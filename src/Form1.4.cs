@@ -20,8 +20,8 @@ namespace Daily_Email
         private void bu_LoadsCalcu_Click(object sender, EventArgs e)
         {
             // Disabled for the whole run so a second click cannot start an overlapping pull. It is
-            // only re-enabled on the last line, so an exception part way through leaves it
-            // disabled.
+            // re-enabled only on the last line or when the order download fails, so an exception
+            // part way through leaves it disabled.
             bu_LoadsCalcu.Enabled = false;
             dg_TodayDetails.Rows.Clear();
             dg_TodaySummary.Rows.Clear();
@@ -139,7 +139,9 @@ namespace Daily_Email
             // The text box is expected to hold an already encoded Basic credential. It is sent as
             // typed, with nothing added.
             requestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
-            string strso = clientso.Execute(requestso).Content;
+            var responseso = clientso.Execute(requestso);
+            if (!responseso.IsSuccessful) { la_Percent2.Visible = false; bu_LoadsCalcu.Enabled = true; MessageBox.Show("Download failed: " + responseso.StatusDescription + responseso.ErrorMessage); return; }
+            string strso = responseso.Content;
             var campaigno = "";
             var custo = "";
             var cityo = "";

@@ -40,6 +40,7 @@ namespace Daily_Email
             // MAIN_NAVAUTHO.
             salesOrderRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
             IRestResponse salesOrderResponse = salesOrderClient.Execute(salesOrderRequest);
+            if (!salesOrderResponse.IsSuccessful) { la_Percent.Visible = false; MessageBox.Show("Download failed: " + salesOrderResponse.StatusDescription + salesOrderResponse.ErrorMessage); return; }
             rightofquote = salesOrderResponse.Content;
             // This is the order count plus one, because split entry 0 is the text before the first
             // "No" key. For example, 3 orders give 4, so the pull progress shows 1/4 = 25.0% on

@@ -15,7 +15,7 @@ namespace Tests
         }
 
         [Test]
-        public void WrongCredential_GivesEmptyReportsWithoutStopping()
+        public void WrongCredential_SaysTheDownloadFailed()
         {
             Show("tab_salesorders");
             Click("bu_SalesCalcu");
@@ -25,12 +25,13 @@ namespace Tests
             Click("bu_LoadsCalcu");
             CollectionAssert.IsEmpty(Rows("dg_TodaySummary"));
             CollectionAssert.IsEmpty(Rows("dg_TomorrowDetails"));
+            Assert.IsTrue(Get<Button>("bu_LoadsCalcu").Enabled);
             Show("tab_changelog");
             Get<ComboBox>("co_ChangeLogOrderType").SelectedItem = "Sales Orders";
             Get<ComboBox>("co_ChangeLogChangeType").SelectedItem = "ALL";
             Click("bu_ChangelogMain");
             CollectionAssert.IsEmpty(Rows("dg_changelogfiltered"));
-            CollectionAssert.AreEqual(new[] { "Download complete", "Download complete" }, messages);
+            CollectionAssert.AreEqual(new[] { "Download failed: Unauthorized", "Download failed: Unauthorized", "Download failed: Unauthorized" }, messages);
         }
     }
 }

@@ -698,7 +698,8 @@ namespace Daily_Email
                         lastorderno = dg_changelogfiltered.Rows[limitvvt].Cells[0].Value.ToString();
                     }
                     // Unit price values are shown as currency. For example, "1234.5" becomes
-                    // "$1,234.50". With this format a value of zero prints as "$.00".
+                    // "$1,234.50". With this format a value of zero prints as "$.00", and an empty
+                    // value, as on a newly inserted line, stays empty.
                     if (dg_changelogfiltered.Rows[limitvvt].Cells[5].Value.ToString() == "Unit Price")
                     {
                         html = html + "<tr>";
@@ -708,8 +709,8 @@ namespace Daily_Email
                         html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[3].Value.ToString()) + "</td>";
                         html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[4].Value.ToString()) + "</td>";
                         html = html + "<td font Color=Green>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[5].Value.ToString()) + "</td>";
-                        html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(Convert.ToDecimal(dg_changelogfiltered.Rows[limitvvt].Cells[6].Value).ToString("$#,###.00")) + "</td>";
-                        html = html + "<td><font Color=Green><b>" + WebUtility.HtmlEncode(Convert.ToDecimal(dg_changelogfiltered.Rows[limitvvt].Cells[7].Value).ToString("$#,###.00")) + "</b></font></td>";
+                        html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[6].Value.ToString() == "" ? "" : Convert.ToDecimal(dg_changelogfiltered.Rows[limitvvt].Cells[6].Value).ToString("$#,###.00")) + "</td>";
+                        html = html + "<td><font Color=Green><b>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[7].Value.ToString() == "" ? "" : Convert.ToDecimal(dg_changelogfiltered.Rows[limitvvt].Cells[7].Value).ToString("$#,###.00")) + "</b></font></td>";
                         html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[8].Value.ToString()) + "</td>";
                         html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[9].Value.ToString()) + "</td>";
                         html = html + "<td font Color=Red>" + WebUtility.HtmlEncode(dg_changelogfiltered.Rows[limitvvt].Cells[10].Value.ToString()) + "</td>";

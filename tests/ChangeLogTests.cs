@@ -52,6 +52,8 @@ namespace Tests
             CollectionAssert.AreEqual(new[] { "10:05:00" }, Rows("dg_changelogfiltered").Select(r => r[3]));
             Run("Purchase Orders", "ALL", "JSMITH");
             CollectionAssert.AreEqual(new[] { new[] { "PO3001", "10000", DateTime.Today.ToString("yyyy-MM-dd"), "15:00:00", "JSMITH", "Unit Price", "4.2", "4.5", "", "", "" } }, Rows("dg_changelogfiltered"));
+            Run("Purchase Orders", "Unit Price");
+            StringAssert.Contains("<td font Color=Red></td><td><font Color=Green><b>$3.90</b></font></td>", Get<RichTextBox>("ri_Changelog").Text, "a new line has no old price");
         }
     }
 

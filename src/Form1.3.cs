@@ -322,13 +322,14 @@ namespace Daily_Email
                         {
                             // The timestamp is split into a yyyy-MM-dd date and an HH:mm:ss time.
                             // This keeps the later string sort by Time in time order within a
-                            // single day. If the value cannot be parsed, the date is left empty.
+                            // single day. If the value cannot be parsed, the date and time are left
+                            // empty.
                             Date = filter.Split(new string[] { "\"Date_and_Time\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0];
                             DateTime myDate2 = Convert.ToDateTime(Date);
                             Date = myDate2.ToString("yyyy-MM-dd");
                             Time = myDate2.ToString("HH:mm:ss");
                         }
-                        catch { }
+                        catch { Date = ""; Time = ""; }
                         try { Field = filter.Split(new string[] { "\"Field_Caption\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString(); } catch { }
                         // Old and New are read up to the next quote, so a value that contains an
                         // escaped quote is cut short at that point.
@@ -439,7 +440,7 @@ namespace Daily_Email
                                 Date = myDate2.ToString("yyyy-MM-dd");
                                 Time = myDate2.ToString("HH:mm:ss");
                             }
-                            catch { }
+                            catch { Date = ""; Time = ""; }
                             try { Field = filter.Split(new string[] { "\"Field_Caption\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString(); } catch { }
                             try { Old = filter.Split(new string[] { "\"Old_Value\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString(); } catch { }
                             try { New = filter.Split(new string[] { "\"New_Value\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString(); } catch { }
@@ -539,7 +540,7 @@ namespace Daily_Email
                                     Date = myDate2.ToString("yyyy-MM-dd");
                                     Time = myDate2.ToString("HH:mm:ss");
                                 }
-                                catch { }
+                                catch { Date = ""; Time = ""; }
                                 try { Field = filter.Split(new string[] { "\"Field_Caption\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString(); } catch { }
                                 try { Old = filter.Split(new string[] { "\"Old_Value\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString(); } catch { }
                                 try { New = filter.Split(new string[] { "\"New_Value\":\"" }, StringSplitOptions.None)[num].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString(); } catch { }

@@ -324,19 +324,19 @@ namespace Daily_Email
                         // added order by order.
                         if (dg_SalesData.Rows[x].Cells[0].Value.ToString() == lastRedirectOrder)
                         {
-                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
+                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
                         }
                         else
                         {
                             ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("<b>" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[x].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[2].Value.ToString() + "</i><br />\n\n\n");
-                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
+                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
                             lastRedirectOrder = dg_SalesData.Rows[x].Cells[0].Value.ToString();
                         }
                     }
                     catch
                     {
                         ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("<b>" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[x].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[2].Value.ToString() + "</i><br />\n\n\n");
-                        ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
+                        ri_SalesRedirects.Text = ri_SalesRedirects.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[x].Cells[8].Value.ToString() + unit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[x].Cells[10].Value.ToString() + "</i><br />\n\n\n");
                     }
                 }
                 else if (dg_SalesData.Rows[x].Cells[11].Value.ToString() == "CANCELLED")
@@ -482,11 +482,11 @@ namespace Daily_Email
                         }
                         else if (totalqty == Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value))
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + totalqty + "</b>" + unit + " item tracked of the <b>" + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value) + "</b>cs ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n");
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + totalqty + "</b>" + unit + " item tracked of the <b>" + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value) + "</b>" + unit + " ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n");
                         }
                         else
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + totalqty + "</b>" + unit + " item tracked of the <b>"+ Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value) + "</b>cs ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n");
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + ("&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + totalqty + "</b>" + unit + " item tracked of the <b>"+ Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value) + "</b>" + unit + " ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n");
                         }
                     }
                 }

@@ -28,8 +28,8 @@ namespace Tests
             Assert.AreEqual(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), rows[0][3], "no appointment date: the shipment date stands in");
 
             string salesDc = Text("ri_SalesCAN");
-            StringAssert.Contains("<b>10</b>lbs item tracked of the <b>10</b>cs ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***", salesDc);
-            StringAssert.Contains("<b>5</b>lbs item tracked of the <b>20</b>cs ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***", salesDc);
+            StringAssert.Contains("<b>10</b>lbs item tracked of the <b>10</b>lbs ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***", salesDc);
+            StringAssert.Contains("<b>5</b>lbs item tracked of the <b>20</b>lbs ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***", salesDc);
             StringAssert.Contains("<td><font Color=Red>Not Tracked</font></td>", salesDc);
             Assert.AreEqual(2, salesDc.Split(new[] { "***Not Item Tracked***" }, StringSplitOptions.None).Length - 1, "A400 of SO1001 and A100 of SO1007");
             StringAssert.DoesNotContain("SO1004", salesDc);

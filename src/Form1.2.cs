@@ -259,15 +259,15 @@ namespace Daily_Email
                     {
                         ri_AdminStartupLog.Text += DateTime.Now + ":\tLocating the most updated item database to backup.\n";
 
-                        int filedate = Convert.ToInt32( File.GetLastWriteTime(serverob + @"QC-One_Items_DB.xlsx").ToString("yyyyMMdd"));
+                        DateTime filedate = File.GetLastWriteTime(serverob + @"QC-One_Items_DB.xlsx");
 
-                        if (filedate >= Convert.ToInt32(File.GetLastWriteTime(desktob + @"QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
+                        if (filedate >= File.GetLastWriteTime(desktob + @"QC-One_Items_DB.xlsx"))
                         {
                             File.Copy(serverob + @"QC-One_Items_DB.xlsx", desktob + @"QC-One_Items_DB.xlsx", true);
                         }
                         else
                         {
-                            if (Convert.ToInt32(File.GetLastWriteTime(serverob + @"QC-One_Items_DB.xlsx").ToString("yyyyMMdd")) < Convert.ToInt32(File.GetLastWriteTime(desktob + @"QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
+                            if (File.GetLastWriteTime(serverob + @"QC-One_Items_DB.xlsx") < File.GetLastWriteTime(desktob + @"QC-One_Items_DB.xlsx"))
                             {
                                 File.Copy(desktob + @"QC-One_Items_DB.xlsx", serverob + @"QC-One_Items_DB.xlsx", true);
                             }

@@ -304,12 +304,13 @@ namespace Daily_Email
         }
 
         /// <summary>
-        /// Runs on every keystroke, so the hidden tabs are added as soon as the full code has been
-        /// typed. ToUpper makes the match case-insensitive, so "4pack" also unlocks them.
+        /// Runs on every keystroke, so the hidden tabs are added as soon as the full code, the
+        /// adminCode setting written in capitals, has been typed. ToUpper makes the match
+        /// case-insensitive.
         /// </summary>
         private void textBox6_TextChanged(object sender, EventArgs e)
         {
-            if (textBox6.Text.ToUpper()== "4PACK")
+            if (textBox6.Text.ToUpper()== Properties.Settings.Default.adminCode)
             {
                 // tab_admin and tab_datasets are added only here, so they stay hidden until the
                 // code is entered.

@@ -34,7 +34,10 @@ namespace Tests
             Assert.IsTrue(code.Visible);
             code.Text = "4pac";
             Assert.AreEqual(3, Get<TabControl>("tab_Main").TabPages.Count);
+            Settings["adminCode"] = "OTHER";
             code.Text = "4pack";
+            Assert.AreEqual(3, Get<TabControl>("tab_Main").TabPages.Count, "the code is the adminCode setting");
+            code.Text = "other";
             CollectionAssert.AreEqual(new[] { Get<TabPage>("tab_salesorders"), Get<TabPage>("tab_salesloads"), Get<TabPage>("tab_changelog"), Get<TabPage>("tab_admin"), Get<TabPage>("tab_datasets") },
                 Get<TabControl>("tab_Main").TabPages);
         }

@@ -102,5 +102,14 @@ namespace Daily_Email.Properties {
                 return ((string)(this["erpAddress"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("4PACK")]
+        public string adminCode {
+            get {
+                return ((string)(this["adminCode"]));
+            }
+        }
     }
 }

@@ -131,7 +131,7 @@ namespace Daily_Email
         /// <summary>
         /// Canada-handler pattern, with webBrowserDC and ri_SalesUSA as the chosen pair.
         /// </summary>
-        private void radioButtonDC_CheckedChanged(object sender, EventArgs e)// Radio Button USA
+        private void ra_SalesUSA_CheckedChanged(object sender, EventArgs e)// Radio Button USA
         {
             li_SalesEmail.Items.Clear();
             gro_Email.Visible = false;
@@ -181,7 +181,7 @@ namespace Daily_Email
         /// <summary>
         /// Canada-handler pattern, with webBrowserPH and ri_SalesFarms as the chosen pair.
         /// </summary>
-        private void radioButtonPH_CheckedChanged(object sender, EventArgs e) // Radio Button Farms
+        private void ra_SalesFarms_CheckedChanged(object sender, EventArgs e) // Radio Button Farms
         {
             li_SalesEmail.Items.Clear();
             gro_Email.Visible = false;

@@ -13,7 +13,7 @@ namespace Daily_Email
             this.components = new System.ComponentModel.Container();
             this.ch_TEST = new System.Windows.Forms.CheckBox();
             this.lab_version = new System.Windows.Forms.Label();
-            this.textBox6 = new System.Windows.Forms.TextBox();
+            this.te_AdminCode = new System.Windows.Forms.TextBox();
             this.bu_MainTarget = new System.Windows.Forms.Button();
             this.la_HEADER_BLACK = new System.Windows.Forms.Label();
             this.tab_Main = new System.Windows.Forms.TabControl();
@@ -29,7 +29,7 @@ namespace Daily_Email
             this.bu_GroupboxEmailRemove = new System.Windows.Forms.Button();
             this.bu_GroupboxEmailSave = new System.Windows.Forms.Button();
             this.bu_GroupboxEmail = new System.Windows.Forms.Button();
-            this.dateTimePicker2 = new System.Windows.Forms.DateTimePicker();
+            this.dtp_Sales = new System.Windows.Forms.DateTimePicker();
             this.bu_SalesCalcu = new System.Windows.Forms.Button();
             this.bu_SalesEmail = new System.Windows.Forms.Button();
             this.co_SalesReportLayout = new System.Windows.Forms.ComboBox();
@@ -55,7 +55,7 @@ namespace Daily_Email
             this.webBrowserRE = new System.Windows.Forms.WebBrowser();
             this.webBrowserAR = new System.Windows.Forms.WebBrowser();
             this.webBrowserCA = new System.Windows.Forms.WebBrowser();
-            this.dateTimePicker1 = new System.Windows.Forms.DateTimePicker();
+            this.dtp_Loads = new System.Windows.Forms.DateTimePicker();
             this.la_LoadMonth = new System.Windows.Forms.Label();
             this.la_LoadDate = new System.Windows.Forms.Label();
             this.bu_LoadsCalcu = new System.Windows.Forms.Button();
@@ -73,10 +73,10 @@ namespace Daily_Email
             this.dg_TomorrowSummary = new System.Windows.Forms.DataGridView();
             this.dg_TomorrowDetails = new System.Windows.Forms.DataGridView();
             this.webBrowserLoads = new System.Windows.Forms.WebBrowser();
-            this.dateTimePicker3 = new System.Windows.Forms.DateTimePicker();
+            this.dtp_ChangeLog = new System.Windows.Forms.DateTimePicker();
             this.co_ChangeLogOrderType = new System.Windows.Forms.ComboBox();
             this.co_ChangeLogChangeType = new System.Windows.Forms.ComboBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.te_ChangeLogUser = new System.Windows.Forms.TextBox();
             this.bu_ChangelogMain = new System.Windows.Forms.Button();
             this.rad_ChangelogReport = new System.Windows.Forms.RadioButton();
             this.rad_ChangeLogDataSet = new System.Windows.Forms.RadioButton();
@@ -110,8 +110,8 @@ namespace Daily_Email
             this.MAIN_ITEMS = new System.Windows.Forms.Label();
             this.context_Menu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.context_MenuHTMLEditor = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.context_MenuLoads = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.context_MenuLoadsHTMLEditor = new System.Windows.Forms.ToolStripMenuItem();
             this.tab_Main.SuspendLayout();
             this.tab_salesorders.SuspendLayout();
             this.tab_salesloads.SuspendLayout();
@@ -132,7 +132,7 @@ namespace Daily_Email
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Creditials)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_CreditialEncrypt)).BeginInit();
             this.context_Menu.SuspendLayout();
-            this.contextMenuStrip1.SuspendLayout();
+            this.context_MenuLoads.SuspendLayout();
             this.SuspendLayout();
             // 
             // ch_TEST
@@ -153,13 +153,13 @@ namespace Daily_Email
             this.lab_version.Name = "lab_version";
             this.lab_version.Size = new System.Drawing.Size(100, 20);
             // 
-            // textBox6
+            // te_AdminCode
             // 
-            this.textBox6.Location = new System.Drawing.Point(1100, 7);
-            this.textBox6.Name = "textBox6";
-            this.textBox6.Size = new System.Drawing.Size(130, 23);
-            this.textBox6.Visible = false;
-            this.textBox6.TextChanged += new System.EventHandler(this.textBox6_TextChanged);
+            this.te_AdminCode.Location = new System.Drawing.Point(1100, 7);
+            this.te_AdminCode.Name = "te_AdminCode";
+            this.te_AdminCode.Size = new System.Drawing.Size(130, 23);
+            this.te_AdminCode.Visible = false;
+            this.te_AdminCode.TextChanged += new System.EventHandler(this.te_AdminCode_TextChanged);
             // 
             // bu_MainTarget
             // 
@@ -200,7 +200,7 @@ namespace Daily_Email
             // tab_salesorders
             // 
             this.tab_salesorders.Controls.Add(this.gro_Email);
-            this.tab_salesorders.Controls.Add(this.dateTimePicker2);
+            this.tab_salesorders.Controls.Add(this.dtp_Sales);
             this.tab_salesorders.Controls.Add(this.bu_SalesCalcu);
             this.tab_salesorders.Controls.Add(this.bu_SalesEmail);
             this.tab_salesorders.Controls.Add(this.co_SalesReportLayout);
@@ -234,7 +234,7 @@ namespace Daily_Email
             // 
             // tab_salesloads
             // 
-            this.tab_salesloads.Controls.Add(this.dateTimePicker1);
+            this.tab_salesloads.Controls.Add(this.dtp_Loads);
             this.tab_salesloads.Controls.Add(this.la_LoadMonth);
             this.tab_salesloads.Controls.Add(this.la_LoadDate);
             this.tab_salesloads.Controls.Add(this.bu_LoadsCalcu);
@@ -256,14 +256,14 @@ namespace Daily_Email
             this.tab_salesloads.Name = "tab_salesloads";
             this.tab_salesloads.Size = new System.Drawing.Size(1272, 756);
             this.tab_salesloads.Text = "Loads";
-            this.tab_salesloads.ContextMenuStrip = this.contextMenuStrip1;
+            this.tab_salesloads.ContextMenuStrip = this.context_MenuLoads;
             // 
             // tab_changelog
             // 
-            this.tab_changelog.Controls.Add(this.dateTimePicker3);
+            this.tab_changelog.Controls.Add(this.dtp_ChangeLog);
             this.tab_changelog.Controls.Add(this.co_ChangeLogOrderType);
             this.tab_changelog.Controls.Add(this.co_ChangeLogChangeType);
-            this.tab_changelog.Controls.Add(this.textBox1);
+            this.tab_changelog.Controls.Add(this.te_ChangeLogUser);
             this.tab_changelog.Controls.Add(this.bu_ChangelogMain);
             this.tab_changelog.Controls.Add(this.rad_ChangelogReport);
             this.tab_changelog.Controls.Add(this.rad_ChangeLogDataSet);
@@ -374,11 +374,11 @@ namespace Daily_Email
             this.bu_GroupboxEmail.Text = "Send";
             this.bu_GroupboxEmail.Click += new System.EventHandler(this.bu_GroupboxEmail_Click);
             // 
-            // dateTimePicker2
+            // dtp_Sales
             // 
-            this.dateTimePicker2.Location = new System.Drawing.Point(12, 12);
-            this.dateTimePicker2.Name = "dateTimePicker2";
-            this.dateTimePicker2.Size = new System.Drawing.Size(240, 23);
+            this.dtp_Sales.Location = new System.Drawing.Point(12, 12);
+            this.dtp_Sales.Name = "dtp_Sales";
+            this.dtp_Sales.Size = new System.Drawing.Size(240, 23);
             // 
             // bu_SalesCalcu
             // 
@@ -426,7 +426,7 @@ namespace Daily_Email
             this.ra_SalesUSA.Name = "ra_SalesUSA";
             this.ra_SalesUSA.Size = new System.Drawing.Size(140, 24);
             this.ra_SalesUSA.Text = "USA";
-            this.ra_SalesUSA.CheckedChanged += new System.EventHandler(this.radioButtonDC_CheckedChanged);
+            this.ra_SalesUSA.CheckedChanged += new System.EventHandler(this.ra_SalesUSA_CheckedChanged);
             // 
             // ra_SalesFarms
             // 
@@ -434,7 +434,7 @@ namespace Daily_Email
             this.ra_SalesFarms.Name = "ra_SalesFarms";
             this.ra_SalesFarms.Size = new System.Drawing.Size(140, 24);
             this.ra_SalesFarms.Text = "Farms";
-            this.ra_SalesFarms.CheckedChanged += new System.EventHandler(this.radioButtonPH_CheckedChanged);
+            this.ra_SalesFarms.CheckedChanged += new System.EventHandler(this.ra_SalesFarms_CheckedChanged);
             // 
             // ra_SalesRedirect
             // 
@@ -572,11 +572,11 @@ namespace Daily_Email
             this.webBrowserCA.Size = new System.Drawing.Size(1100, 700);
             this.webBrowserCA.Visible = false;
             // 
-            // dateTimePicker1
+            // dtp_Loads
             // 
-            this.dateTimePicker1.Location = new System.Drawing.Point(12, 12);
-            this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new System.Drawing.Size(240, 23);
+            this.dtp_Loads.Location = new System.Drawing.Point(12, 12);
+            this.dtp_Loads.Name = "dtp_Loads";
+            this.dtp_Loads.Size = new System.Drawing.Size(240, 23);
             // 
             // la_LoadMonth
             // 
@@ -710,11 +710,11 @@ namespace Daily_Email
             this.webBrowserLoads.Name = "webBrowserLoads";
             this.webBrowserLoads.Size = new System.Drawing.Size(1100, 700);
             // 
-            // dateTimePicker3
+            // dtp_ChangeLog
             // 
-            this.dateTimePicker3.Location = new System.Drawing.Point(12, 12);
-            this.dateTimePicker3.Name = "dateTimePicker3";
-            this.dateTimePicker3.Size = new System.Drawing.Size(240, 23);
+            this.dtp_ChangeLog.Location = new System.Drawing.Point(12, 12);
+            this.dtp_ChangeLog.Name = "dtp_ChangeLog";
+            this.dtp_ChangeLog.Size = new System.Drawing.Size(240, 23);
             // 
             // co_ChangeLogOrderType
             // 
@@ -734,11 +734,11 @@ namespace Daily_Email
             this.co_ChangeLogChangeType.Name = "co_ChangeLogChangeType";
             this.co_ChangeLogChangeType.Size = new System.Drawing.Size(120, 23);
             // 
-            // textBox1
+            // te_ChangeLogUser
             // 
-            this.textBox1.Location = new System.Drawing.Point(532, 12);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(150, 23);
+            this.te_ChangeLogUser.Location = new System.Drawing.Point(532, 12);
+            this.te_ChangeLogUser.Name = "te_ChangeLogUser";
+            this.te_ChangeLogUser.Size = new System.Drawing.Size(150, 23);
             // 
             // bu_ChangelogMain
             // 
@@ -962,19 +962,19 @@ namespace Daily_Email
             this.context_MenuHTMLEditor.Text = "HTML Editor";
             this.context_MenuHTMLEditor.Click += new System.EventHandler(this.context_MenuHTMLEditor_Click);
             // 
-            // contextMenuStrip1
+            // context_MenuLoads
             // 
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(140, 26);
+            this.context_MenuLoads.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.context_MenuLoadsHTMLEditor});
+            this.context_MenuLoads.Name = "context_MenuLoads";
+            this.context_MenuLoads.Size = new System.Drawing.Size(140, 26);
             // 
-            // toolStripMenuItem1
+            // context_MenuLoadsHTMLEditor
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(139, 22);
-            this.toolStripMenuItem1.Text = "HTML Editor";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.context_MenuLoadsHTMLEditor.Name = "context_MenuLoadsHTMLEditor";
+            this.context_MenuLoadsHTMLEditor.Size = new System.Drawing.Size(139, 22);
+            this.context_MenuLoadsHTMLEditor.Text = "HTML Editor";
+            this.context_MenuLoadsHTMLEditor.Click += new System.EventHandler(this.context_MenuLoadsHTMLEditor_Click);
             // 
             // Form1
             // 
@@ -983,7 +983,7 @@ namespace Daily_Email
             this.ClientSize = new System.Drawing.Size(1280, 820);
             this.Controls.Add(this.ch_TEST);
             this.Controls.Add(this.lab_version);
-            this.Controls.Add(this.textBox6);
+            this.Controls.Add(this.te_AdminCode);
             this.Controls.Add(this.bu_MainTarget);
             this.Controls.Add(this.la_HEADER_BLACK);
             this.Controls.Add(this.tab_Main);
@@ -1016,7 +1016,7 @@ namespace Daily_Email
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Creditials)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_CreditialEncrypt)).EndInit();
             this.context_Menu.ResumeLayout(false);
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.context_MenuLoads.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

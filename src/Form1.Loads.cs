@@ -52,7 +52,7 @@ namespace Daily_Email
             // The picked date goes through a yyyy-MM-dd string and back. dt carries no time of
             // day, and appointment matches the OData DateTime literal built below, e.g. 2024-03-05
             // becomes DateTime'2024-03-05T00:00:00.0000000'.
-            this.bookeddate = dateTimePicker1.Value.ToString("yyyy-MM-dd");
+            this.bookeddate = dtp_Loads.Value.ToString("yyyy-MM-dd");
 
             DateTime dt = DateTime.Parse(this.bookeddate);
             string appointment = dt.ToString("yyyy-MM-dd");

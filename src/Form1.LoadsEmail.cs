@@ -44,7 +44,7 @@ namespace Daily_Email
                         // The 10-character date plus " Line Details" stays under Excel's
                         // 31-character sheet-name limit. The two days give different names, which
                         // Excel requires, since a duplicate sheet name throws.
-                        DetailWS.Name = dateTimePicker1.Value.AddDays(1).ToString("yyyy-MM-dd") + " Line Details";
+                        DetailWS.Name = dtp_Loads.Value.AddDays(1).ToString("yyyy-MM-dd") + " Line Details";
                         // The final true is NoHTMLFormatting, so only the values and plain layout
                         // of the copied grid are kept.
                         DetailWS.PasteSpecial(CurrentCell, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
@@ -86,7 +86,7 @@ namespace Daily_Email
                         Excel.Range CurrentCell1 = (Excel.Range)EWS.Cells[1, 1];
                         CurrentCell1.Select();
 
-                        EWS.Name = dateTimePicker1.Value.AddDays(1).ToString("yyyy-MM-dd") + " Summary";
+                        EWS.Name = dtp_Loads.Value.AddDays(1).ToString("yyyy-MM-dd") + " Summary";
                         EWS.PasteSpecial(CurrentCell1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
 
                         EWS.Rows[1].AutoFormat(Excel.XlRangeAutoFormat.xlRangeAutoFormatClassic1);
@@ -111,7 +111,7 @@ namespace Daily_Email
                         Excel.Range CurrentCell0 = (Excel.Range)DWS.Cells[1, 1];
                         CurrentCell0.Select();
 
-                        DWS.Name = dateTimePicker1.Value.ToString("yyyy-MM-dd") + " Line Details";
+                        DWS.Name = dtp_Loads.Value.ToString("yyyy-MM-dd") + " Line Details";
                         DWS.PasteSpecial(CurrentCell0, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
 
                         DWS.Rows[1].AutoFormat(Excel.XlRangeAutoFormat.xlRangeAutoFormatClassic1);
@@ -146,7 +146,7 @@ namespace Daily_Email
                         Excel.Range CurrentCellDetail = (Excel.Range)DetailDWS.Cells[1, 1];
                         CurrentCellDetail.Select();
 
-                        DetailDWS.Name =  dateTimePicker1.Value.ToString("yyyy-MM-dd") + " Summary";
+                        DetailDWS.Name =  dtp_Loads.Value.ToString("yyyy-MM-dd") + " Summary";
                         DetailDWS.PasteSpecial(CurrentCellDetail, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, true);
 
                         DetailDWS.Rows[1].AutoFormat(Excel.XlRangeAutoFormat.xlRangeAutoFormatClassic1);

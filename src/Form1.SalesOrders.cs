@@ -26,7 +26,7 @@ namespace Daily_Email
                    locode = "",
                    camnu = "";
             // Orders are included when their appointment date is on or before this picked date.
-            bookeddate = dateTimePicker2.Value.ToString("yyyy-MM-dd");
+            bookeddate = dtp_Sales.Value.ToString("yyyy-MM-dd");
             dg_SalesData.Rows.Clear();
             // The query returns only orders not completely shipped, sorted by appointment date and
             // then order number. That sort order sets the row order and the grouping used in every

@@ -49,17 +49,17 @@ namespace Daily_Email
             ra_LoadsTomSummary.Font = new Font(ra_LoadsTomSummary.Font, FontStyle.Regular);
             ra_LoadsTomDetails.Font = new Font(ra_LoadsTomDetails.Font, FontStyle.Regular);
 
-            dateTimePicker1.MaxDate = DateTime.Now.AddDays(3);
-            dateTimePicker1.MinDate = DateTime.Now.AddDays(-1);
-            dateTimePicker1.Value = DateTime.Now;
+            dtp_Loads.MaxDate = DateTime.Now.AddDays(3);
+            dtp_Loads.MinDate = DateTime.Now.AddDays(-1);
+            dtp_Loads.Value = DateTime.Now;
             la_LoadMonth.Text = DateTime.Now.AddDays(1).ToString("MMMM");
             la_LoadDate.Text = DateTime.Now.AddDays(1).ToString("dd, yyyy");
-            dateTimePicker2.Value = Convert.ToDateTime(bookeddate);
-            dateTimePicker2.MaxDate = DateTime.Now;
-            dateTimePicker2.MinDate = DateTime.Now.AddDays(-1);
-            dateTimePicker3.Value = DateTime.Now;
-            dateTimePicker3.MaxDate = DateTime.Now;
-            dateTimePicker3.MinDate = DateTime.Now.AddDays(-7);
+            dtp_Sales.Value = Convert.ToDateTime(bookeddate);
+            dtp_Sales.MaxDate = DateTime.Now;
+            dtp_Sales.MinDate = DateTime.Now.AddDays(-1);
+            dtp_ChangeLog.Value = DateTime.Now;
+            dtp_ChangeLog.MaxDate = DateTime.Now;
+            dtp_ChangeLog.MinDate = DateTime.Now.AddDays(-7);
 
 
             #endregion

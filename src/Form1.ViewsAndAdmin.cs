@@ -152,17 +152,17 @@ namespace Daily_Email
         /// Toggles the loads HTML editor. The handler sets Checked itself, so the menu state and
         /// the visibility of the editor controls change together.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void context_MenuLoadsHTMLEditor_Click(object sender, EventArgs e)
         {
-            if (toolStripMenuItem1.Checked == true)
+            if (context_MenuLoadsHTMLEditor.Checked == true)
             {
-                toolStripMenuItem1.Checked = false;
+                context_MenuLoadsHTMLEditor.Checked = false;
                 ri_Loads.Visible = false;
                 bu_LoadsHTMLrefresh.Visible = false;
             }
             else
             {
-                toolStripMenuItem1.Checked = true;
+                context_MenuLoadsHTMLEditor.Checked = true;
                 // The editor only opens over the HTML view. When a data grid is showing, only the
                 // refresh button appears.
                 if (webBrowserLoads.Visible == true)
@@ -296,7 +296,7 @@ namespace Daily_Email
         {
             // The code box stays hidden until this button is clicked, which keeps the unlock step
             // out of normal view.
-            textBox6.Visible = true;
+            te_AdminCode.Visible = true;
         }
 
         private void la_HEADER_BLACK_Click(object sender, EventArgs e)
@@ -308,9 +308,9 @@ namespace Daily_Email
         /// adminCode setting written in capitals, has been typed. ToUpper makes the match
         /// case-insensitive.
         /// </summary>
-        private void textBox6_TextChanged(object sender, EventArgs e)
+        private void te_AdminCode_TextChanged(object sender, EventArgs e)
         {
-            if (textBox6.Text.ToUpper()== Properties.Settings.Default.adminCode)
+            if (te_AdminCode.Text.ToUpper()== Properties.Settings.Default.adminCode)
             {
                 // tab_admin and tab_datasets are added only here, so they stay hidden until the
                 // code is entered.

@@ -179,18 +179,18 @@ namespace Daily_Email
         private TabPage tab_datasets;
         private TabPage tab_admin;
         private DataGridView dgv_DataSetUOM;
-        private DateTimePicker dateTimePicker1;
+        private DateTimePicker dtp_Loads;
         private Label la_LoadDate;
         private Label la_LoadMonth;
         private Label label1;
-        private DateTimePicker dateTimePicker2;
+        private DateTimePicker dtp_Sales;
         private DataGridView dg_DataSetSalesOrder;
-        private DateTimePicker dateTimePicker3;
+        private DateTimePicker dtp_ChangeLog;
         private ComboBox co_ChangeLogChangeType;
         private ComboBox co_ChangeLogOrderType;
         private WebBrowser webBrowserChangelog;
         private Button button1;
-        private TextBox textBox1;
+        private TextBox te_ChangeLogUser;
         private RadioButton rad_ChangeLogDataSet;
         private RadioButton rad_ChangelogReport;
         private Button bu_ChangelogMain;
@@ -225,10 +225,10 @@ namespace Daily_Email
         private RadioButton ra_LoadsReport;
         private RadioButton ra_LoadsTomSummary;
         private RadioButton ra_LoadsTodayDetails;
-        private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ContextMenuStrip context_MenuLoads;
+        private ToolStripMenuItem context_MenuLoadsHTMLEditor;
         private Button bu_LoadsHTMLrefresh;
-        private TextBox textBox6;
+        private TextBox te_AdminCode;
         private Button button2;
         private Label lab_version;
 

@@ -13,7 +13,7 @@ namespace Tests
             Show("tab_changelog");
             Get<ComboBox>("co_ChangeLogOrderType").SelectedItem = orderType;
             Get<ComboBox>("co_ChangeLogChangeType").SelectedItem = changeType;
-            Get<TextBox>("textBox1").Text = user;
+            Get<TextBox>("te_ChangeLogUser").Text = user;
             Click("bu_ChangelogMain");
             CollectionAssert.IsEmpty(messages);
         }

@@ -50,7 +50,7 @@ namespace Tests
                 Check(radios[chosen]);
                 CollectionAssert.AreEqual(views.Select((v, i) => i == chosen), views.Select(v => Get<Control>(v).Visible), radios[chosen]);
             }
-            Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
+            Get<ToolStripMenuItem>("context_MenuLoadsHTMLEditor").PerformClick();
             Assert.IsTrue(Get<RichTextBox>("ri_Loads").Visible);
             Assert.IsTrue(Get<Button>("bu_LoadsHTMLrefresh").Visible);
         }

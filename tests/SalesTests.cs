@@ -10,7 +10,7 @@ namespace Tests
         void Calculate()
         {
             Show("tab_salesorders");
-            Get<DateTimePicker>("dateTimePicker2").Value = DateTime.Now.AddDays(-1).AddSeconds(5);
+            Get<DateTimePicker>("dtp_Sales").Value = DateTime.Now.AddDays(-1).AddSeconds(5);
             Click("bu_SalesCalcu");
             CollectionAssert.AreEqual(new[] { "Download complete" }, messages);
         }

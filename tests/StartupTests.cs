@@ -28,7 +28,7 @@ namespace Tests
         [Test]
         public void AdminCode_AddsTheAdminAndDatasetsTabs()
         {
-            TextBox code = Get<TextBox>("textBox6");
+            TextBox code = Get<TextBox>("te_AdminCode");
             Assert.IsFalse(code.Visible);
             Click("bu_MainTarget");
             Assert.IsTrue(code.Visible);

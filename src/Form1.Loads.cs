@@ -72,25 +72,25 @@ namespace Daily_Email
             string pcantot = "";
             string pustot = "";
             string ptottot = "";
+            Decimal tcscan = 0;
+            Decimal tcsus = 0;
+            Decimal tcstot = 0;
             Decimal tgcan = 0;
             Decimal tgus = 0;
             Decimal tgtot = 0;
             Decimal tpcan = 0;
             Decimal tpus = 0;
             Decimal tptot = 0;
-            Decimal tcscan = 0;
-            Decimal tcsus = 0;
-            Decimal tcstot = 0;
             string cscantot = "";
             string csustot = "";
             string cstottot = "";
             string html = "";
-            string CAN2 = "0";
-            string US2 = "0";
-            string TOT2 = "0";
             string PCAN2 = "0";
             string PUS2 = "0";
             string PTOT2 = "0";
+            string GCAN2 = "0";
+            string GUS2 = "0";
+            string GTOT2 = "0";
             string QCAN = "0";
             string QUS = "0";
 
@@ -116,12 +116,12 @@ namespace Daily_Email
             html = html + "</tr>";
 
 
-            CAN2 = "0";
-            US2 = "0";
-            TOT2 = "0";
             PCAN2 = "0";
             PUS2 = "0";
             PTOT2 = "0";
+            GCAN2 = "0";
+            GUS2 = "0";
+            GTOT2 = "0";
             QCAN = "0";
             QUS = "0";
 
@@ -219,7 +219,7 @@ namespace Daily_Email
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
-                string var = client.Execute(request).Content;
+                string strlines = client.Execute(request).Content;
 
                 var div = "";
                 var pkg = "";
@@ -230,7 +230,7 @@ namespace Daily_Email
                 {
                     try
                     {
-                        pkg = (var.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                        pkg = (strlines.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { break; }
 
@@ -240,28 +240,28 @@ namespace Daily_Email
                     {
                         // When the lookup fails, div and qty keep the previous line's values,
                         // because they are declared outside this loop.
-                        div = (var.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                        div = (strlines.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
                     try
                     {
-                        qty = (var.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                        qty = (strlines.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
 
-                    // Item table lookup by exact, trimmed item number. Column 1 is shown as LBS1,
-                    // and column 3 (NTC3) is the weight per case used for gross. When no row
+                    // Item table lookup by exact, trimmed item number. Column 1 is shown as DESC1,
+                    // and column 3 (CASEWEIGHT) is the weight per case used for gross. When no row
                     // matches, both stay empty and gross for the line becomes 0.
                     var itcnt = dgv_DataSetITEMS.RowCount - 1;
                     int it = 0;
-                    string LBS1 = "";
-                    string NTC3 = "";
+                    string DESC1 = "";
+                    string CASEWEIGHT = "";
                     for (it = 0; it < itcnt; it++)
                     {
                         if (dgv_DataSetITEMS.Rows[it].Cells[0].Value.ToString().Trim() == pkg)
                         {
-                            LBS1 = dgv_DataSetITEMS.Rows[it].Cells[1].Value.ToString();
-                            NTC3 = dgv_DataSetITEMS.Rows[it].Cells[3].Value.ToString();
+                            DESC1 = dgv_DataSetITEMS.Rows[it].Cells[1].Value.ToString();
+                            CASEWEIGHT = dgv_DataSetITEMS.Rows[it].Cells[3].Value.ToString();
                             break;
                         }
                     }
@@ -269,25 +269,25 @@ namespace Daily_Email
                     //uom
                     var uomcnt = dgv_DataSetUOM.RowCount - 1;
                     int uom = 0;
-                    string NTC8 = "";
+                    string CASESPERPALLET = "";
                     for (uom = 0; uom < uomcnt; uom++)
                     {
                         if (dgv_DataSetUOM.Rows[uom].Cells[0].Value.ToString() == pkg)
                         {
-                            NTC8 = dgv_DataSetUOM.Rows[uom].Cells[1].Value.ToString();
+                            CASESPERPALLET = dgv_DataSetUOM.Rows[uom].Cells[1].Value.ToString();
                             break;
                         }
                     }
                     try
                     {
                         // With no unit row, 90 cases per pallet is assumed.
-                        if (NTC8 == "")
-                        {NTC8 = "90" ;}
+                        if (CASESPERPALLET == "")
+                        {CASESPERPALLET = "90" ;}
                     }
 
                     catch
                     {
-                        NTC8 = "90";
+                        CASESPERPALLET = "90";
                     }
                     Decimal CASEUS = 0;
                     Decimal CASECAN = 0;
@@ -295,19 +295,19 @@ namespace Daily_Email
                     // two below, so a non-numeric or empty quantity throws out of the click
                     // handler.
                     Decimal CASEQTY = Convert.ToDecimal(qty);
-                    Decimal QTYUS = 0;
-                    Decimal QTYCAN = 0;
-                    Decimal QQTY = 0;
+                    Decimal GROSSUS = 0;
+                    Decimal GROSSCAN = 0;
+                    Decimal GROSSQTY = 0;
 
                     // Gross = quantity x weight per case. Example: 40 cases x 25.5 = 1,020. An
-                    // empty or non-numeric NTC3 leaves gross at 0.
-                    try { QQTY = Convert.ToDecimal(qty) * Convert.ToDecimal(NTC3); } catch {}
+                    // empty or non-numeric CASEWEIGHT leaves gross at 0.
+                    try { GROSSQTY = Convert.ToDecimal(qty) * Convert.ToDecimal(CASEWEIGHT); } catch {}
                     Decimal PALLCAN = 0;
                     Decimal PALLUS = 0;
                     Decimal PTOTP = 0;
                     // Pallets = quantity / cases per pallet. Example: 45 / 90 = 0.5 pallet. A zero
-                    // or non-numeric NTC8 is caught and leaves 0.
-                    try { PTOTP = Convert.ToDecimal(qty) / Convert.ToDecimal(NTC8); } catch {  }
+                    // or non-numeric CASESPERPALLET is caught and leaves 0.
+                    try { PTOTP = Convert.ToDecimal(qty) / Convert.ToDecimal(CASESPERPALLET); } catch {  }
                    
                     // Location codes containing DC2 or DELTA count as US. Every other location,
                     // including an empty one, counts as Canada. Each line lands in exactly one
@@ -315,13 +315,13 @@ namespace Daily_Email
                     if (div.Contains("DC2") || div.Contains("DELTA"))
                     {
                         CASEUS = Convert.ToDecimal(CASEQTY);
-                        QTYUS = Convert.ToDecimal(QQTY);
+                        GROSSUS = Convert.ToDecimal(GROSSQTY);
                         PALLUS = Convert.ToDecimal(PTOTP);
                     }
                     else
                     {
                         CASECAN = Convert.ToDecimal(CASEQTY);
-                        QTYCAN = Convert.ToDecimal(QQTY);
+                        GROSSCAN = Convert.ToDecimal(GROSSQTY);
                         PALLCAN = Convert.ToDecimal(PTOTP);
                     }
 
@@ -330,27 +330,27 @@ namespace Daily_Email
                     totday += Convert.ToDecimal(CASEQTY);
                     cscan += CASECAN;
                     csus += CASEUS;
-                    gcan += QTYCAN;
-                    gus += QTYUS;
-                    gtot += QQTY;
+                    gcan += GROSSCAN;
+                    gus += GROSSUS;
+                    gtot += GROSSQTY;
                     pcan += PALLCAN;
                     pus += PALLUS;
                     ptot += PTOTP;
                    
-                    CAN2 = "0";
-                    US2 ="0";
-                    TOT2 = "0";
                     PCAN2 = "0";
-                    PUS2 = "0";
+                    PUS2 ="0";
                     PTOT2 = "0";
+                    GCAN2 = "0";
+                    GUS2 = "0";
+                    GTOT2 = "0";
                     QCAN = "0";
                     QUS = "0";
 
 
-                    // NTC8 and NTC3 are rounded to one decimal only for display, after they have
-                    // already been used in the math above.
-                    NTC8 = Math.Round(Convert.ToDecimal(NTC8), 1).ToString();
-                    try { NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString(); } catch { }
+                    // CASESPERPALLET and CASEWEIGHT are rounded to one decimal only for display,
+                    // after they have already been used in the math above.
+                    CASESPERPALLET = Math.Round(Convert.ToDecimal(CASESPERPALLET), 1).ToString();
+                    try { CASEWEIGHT = Math.Round(Convert.ToDecimal(CASEWEIGHT), 1).ToString(); } catch { }
 
                     // "#,##0.#" gives thousands separators and at most one decimal, e.g. 1234.56
                     // becomes "1,234.6" and 12.0 becomes "12". These strings are recomputed after
@@ -367,13 +367,13 @@ namespace Daily_Email
                     cstottot = totday.ToString("#,##0.#");
 
                     QUS = CASEUS.ToString("#,##0.#");
-                    PUS2 = QTYUS.ToString("#,##0.#");
-                    US2 = PALLUS.ToString("#,##0.#");
+                    GUS2 = GROSSUS.ToString("#,##0.#");
+                    PUS2 = PALLUS.ToString("#,##0.#");
                     QCAN = CASECAN.ToString("#,##0.#");
-                    PCAN2 = QTYCAN.ToString("#,##0.#");
-                    CAN2 = PALLCAN.ToString("#,##0.#"); 
-                    PTOT2 = QQTY.ToString("#,##0.#");
-                    TOT2 = PTOTP.ToString("#,##0.#"); 
+                    GCAN2 = GROSSCAN.ToString("#,##0.#");
+                    PCAN2 = PALLCAN.ToString("#,##0.#"); 
+                    GTOT2 = GROSSQTY.ToString("#,##0.#");
+                    PTOT2 = PTOTP.ToString("#,##0.#"); 
                     // Dates are cut to yyyy-MM-dd and time to HH:mm. Values shorter than the cut
                     // are left as they are. After the first line the values are already short, so
                     // later cuts change nothing.
@@ -388,7 +388,7 @@ namespace Daily_Email
                     catch { }
 
                     // Argument order must match the column order of dg_TodayDetails.
-                    dg_TodayDetails.Rows.Add(sonbr, campaigno, custo, cityo, div, orddateo, codeo, shipdateo, apptimeo, invnbro, pkg, LBS1, NTC3, NTC8, QCAN, QUS, qty, PCAN2, PUS2, PTOT2, CAN2, US2, TOT2);
+                    dg_TodayDetails.Rows.Add(sonbr, campaigno, custo, cityo, div, orddateo, codeo, shipdateo, apptimeo, invnbro, pkg, DESC1, CASEWEIGHT, CASESPERPALLET, QCAN, QUS, qty, GCAN2, GUS2, GTOT2, PCAN2, PUS2, PTOT2);
 
                 }
                 // One summary row per order, written even when the order had no matching lines. In
@@ -418,25 +418,25 @@ namespace Daily_Email
                 // Load totals are rebuilt from the rounded display strings, so they add values
                 // already rounded to one decimal. Convert.ToDecimal accepts the group separators.
                 // An empty string from an order with no lines throws, and the catch skips it.
-                // Despite their names, tgcan/tgus/tgtot collect cases, tpcan/tpus/tptot collect
-                // gross, and tcscan/tcsus/tcstot collect pallets.
-                try { tgcan += Convert.ToDecimal(cscantot); }
+                // tcscan/tcsus/tcstot collect cases, tgcan/tgus/tgtot gross, and tpcan/tpus/tptot
+                // pallets.
+                try { tcscan += Convert.ToDecimal(cscantot); }
                 catch { }
-                try { tgus += Convert.ToDecimal(csustot); }
+                try { tcsus += Convert.ToDecimal(csustot); }
                 catch { }
-                try { tgtot += Convert.ToDecimal(cstottot); }
+                try { tcstot += Convert.ToDecimal(cstottot); }
                 catch { }
-                try { tpcan += Convert.ToDecimal(gcantot); }
+                try { tgcan += Convert.ToDecimal(gcantot); }
                 catch { }
-                try { tpus += Convert.ToDecimal(gustot); }
+                try { tgus += Convert.ToDecimal(gustot); }
                 catch { }
-                try { tptot += Convert.ToDecimal(gtottot); }
+                try { tgtot += Convert.ToDecimal(gtottot); }
                 catch { }
-                try { tcscan += Convert.ToDecimal(pcantot); }
+                try { tpcan += Convert.ToDecimal(pcantot); }
                 catch { }
-                try { tcsus += Convert.ToDecimal(pustot); }
+                try { tpus += Convert.ToDecimal(pustot); }
                 catch { }
-                try { tcstot += Convert.ToDecimal(ptottot); }
+                try { tptot += Convert.ToDecimal(ptottot); }
                 catch { }
 
                 // Last order of a load, because the next order's load number differs. This writes
@@ -450,15 +450,15 @@ namespace Daily_Email
                     html = html + "<td></td>";
                     html = html + "<td>" + codeo + "</td>";
                     html = html + "<td><b><u>" + invnbro + "</b></u></td>";
+                    html = html + "<td><font Color=Black><b><u>" + tcscan.ToString("#,##0.#") + "</u></b></font></td>";
+                    html = html + "<td><font Color=Black><b><u>" + tcsus.ToString("#,##0.#") + "</u></b></font></td>";
+                    html = html + "<td><font Color=Black><b><u>" + tcstot.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tgcan.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tgus.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tgtot.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tpcan.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tpus.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "<td><font Color=Black><b><u>" + tptot.ToString("#,##0.#") + "</u></b></font></td>";
-                    html = html + "<td><font Color=Black><b><u>" + tcscan.ToString("#,##0.#") + "</u></b></font></td>";
-                    html = html + "<td><font Color=Black><b><u>" + tcsus.ToString("#,##0.#") + "</u></b></font></td>";
-                    html = html + "<td><font Color=Black><b><u>" + tcstot.ToString("#,##0.#") + "</u></b></font></td>";
                     html = html + "</tr>";
                     html = html + "<tr>";
                     html = html + "<td>_</td>";
@@ -479,27 +479,27 @@ namespace Daily_Email
 
                     // Day totals are built only from finished load totals, so they include every
                     // order only if each load ends with this break.
-                    todayAllcancases = todayAllcancases + tgcan;
-                    todayAlluscases = todayAlluscases + tgus;
-                    todayAllcases = todayAllcases + tgtot;
+                    todayAllcancases = todayAllcancases + tcscan;
+                    todayAlluscases = todayAlluscases + tcsus;
+                    todayAllcases = todayAllcases + tcstot;
 
-                    todayAllcanLBS = todayAllcanLBS + tpcan;
-                    todayAllusLBS = todayAllusLBS + tpus;
-                    todayAllLBS = todayAllLBS + tptot;
+                    todayAllcanLBS = todayAllcanLBS + tgcan;
+                    todayAllusLBS = todayAllusLBS + tgus;
+                    todayAllLBS = todayAllLBS + tgtot;
 
-                    todayAllcanpallets = todayAllcanpallets + tcscan;
-                    todayAlluspallets = todayAlluspallets + tcsus;
-                    todayAllpallets = todayAllpallets + tcstot;
+                    todayAllcanpallets = todayAllcanpallets + tpcan;
+                    todayAlluspallets = todayAlluspallets + tpus;
+                    todayAllpallets = todayAllpallets + tptot;
 
+                    tcscan = 0;
+                    tcsus = 0;
+                    tcstot = 0;
                     tgcan = 0;
                     tgus = 0;
                     tgtot = 0;
                     tpcan = 0;
                     tpus = 0;
                     tptot = 0;
-                    tcscan = 0;
-                    tcsus = 0;
-                    tcstot = 0;
                 }
 
                 // Order sums must be cleared here, or the next order's summary would include this
@@ -561,15 +561,15 @@ namespace Daily_Email
             Decimal tptott = 0;
             Decimal tcscant = 0;
             Decimal tcsust = 0;
+            Decimal tomtcscan = 0;
+            Decimal tomtcsus = 0;
+            Decimal tomtcstot = 0;
             Decimal tomtgcan = 0;
             Decimal tomtgus = 0;
             Decimal tomtgtot = 0;
             Decimal tomtpcan = 0;
             Decimal tomtpus = 0;
             Decimal tomtptot = 0;
-            Decimal tomtcscan = 0;
-            Decimal tomtcsus = 0;
-            Decimal tomtcstot = 0;
             string tgcantott = "";
             string tgustott = "";
             string tgtottott = "";
@@ -580,12 +580,12 @@ namespace Daily_Email
             string tcsustott = "";
             string tcstottott = "";
             string htmlt = "";
-            string CAN2t = "0";
-            string US2t = "0";
-            string TOT2t = "0";
             string PCAN2t = "0";
             string PUS2t = "0";
             string PTOT2t = "0";
+            string GCAN2t = "0";
+            string GUS2t = "0";
+            string GTOT2t = "0";
 
             string QCANt = "0";
             string QUSt = "0";
@@ -610,12 +610,12 @@ namespace Daily_Email
             htmlt = htmlt + "</tr>";
 
 
-            CAN2t = "0";
-            US2t = "0";
-            TOT2t = "0";
             PCAN2t = "0";
             PUS2t = "0";
             PTOT2t = "0";
+            GCAN2t = "0";
+            GUS2t = "0";
+            GTOT2t = "0";
             QCANt = "0";
             QUSt = "0";
 
@@ -691,7 +691,7 @@ namespace Daily_Email
                 clientt.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
-                string var = clientt.Execute(request).Content;
+                string strlines = clientt.Execute(request).Content;
 
                 var div = "";
                 var pkg = "";
@@ -700,7 +700,7 @@ namespace Daily_Email
                 {
                     try
                     {
-                        pkg = (var.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                        pkg = (strlines.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { break; }
 
@@ -708,26 +708,26 @@ namespace Daily_Email
                     if (pkg == "") { break; }
                     try
                     {
-                        div = (var.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                        div = (strlines.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
                     try
                     {
-                        qty = (var.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                        qty = (strlines.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None))[i].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
 
                     var itcnt = dgv_DataSetITEMS.RowCount - 1;
                     int it = 0;
-                    string LBS1 = "";
-                    string NTC3 = "";
+                    string DESC1 = "";
+                    string CASEWEIGHT = "";
 
                     for (it = 0; it < itcnt; it++)
                     {
                         if (dgv_DataSetITEMS.Rows[it].Cells[0].Value.ToString().Trim() == pkg)
                         {
-                            LBS1 = dgv_DataSetITEMS.Rows[it].Cells[1].Value.ToString();
-                            NTC3 = dgv_DataSetITEMS.Rows[it].Cells[3].Value.ToString();
+                            DESC1 = dgv_DataSetITEMS.Rows[it].Cells[1].Value.ToString();
+                            CASEWEIGHT = dgv_DataSetITEMS.Rows[it].Cells[3].Value.ToString();
                             break;
                         }
                     }
@@ -735,25 +735,25 @@ namespace Daily_Email
                     //uom
                     var uomcnt = dgv_DataSetUOM.RowCount-1;
                     int uom = 0;
-                    string NTC8 = "";
+                    string CASESPERPALLET = "";
                     for (uom = 0; uom < uomcnt; uom++)
                     {
                         if (dgv_DataSetUOM.Rows[uom].Cells[0].Value.ToString() == pkg)
                         {
-                            NTC8 = dgv_DataSetUOM.Rows[uom].Cells[1].Value.ToString();
+                            CASESPERPALLET = dgv_DataSetUOM.Rows[uom].Cells[1].Value.ToString();
                             break;
                         }
                     }
                     // A missing unit row falls back to 90 cases per pallet, as for today.
                     try
                     {
-                        if (NTC8 == "")
-                        {NTC8 = "90"; }
+                        if (CASESPERPALLET == "")
+                        {CASESPERPALLET = "90"; }
                     }
 
                     catch
                     {
-                        NTC8 = "90";
+                        CASESPERPALLET = "90";
                     }
 
 
@@ -761,28 +761,28 @@ namespace Daily_Email
                     Decimal CASECAN = 0;
                     // Same rule as today: qty has to parse, because this conversion has no try.
                     Decimal CASEQTY = Convert.ToDecimal(qty);
-                    Decimal QTYUS = 0;
-                    Decimal QTYCAN = 0;
-                    Decimal QQTY = 0;
+                    Decimal GROSSUS = 0;
+                    Decimal GROSSCAN = 0;
+                    Decimal GROSSQTY = 0;
 
-                    try { QQTY = Convert.ToDecimal(qty) * Convert.ToDecimal(NTC3); } catch { }
+                    try { GROSSQTY = Convert.ToDecimal(qty) * Convert.ToDecimal(CASEWEIGHT); } catch { }
                     Decimal PALLCAN = 0;
                     Decimal PALLUS = 0;
                     Decimal PTOTP = 0;
-                    try { PTOTP = Convert.ToDecimal(qty) / Convert.ToDecimal(NTC8); } catch { }
+                    try { PTOTP = Convert.ToDecimal(qty) / Convert.ToDecimal(CASESPERPALLET); } catch { }
 
 
                     // DC2 or DELTA means US. Anything else means Canada.
                     if (div.Contains("DC2") || div.Contains("DELTA"))
                     {
                         CASEUS = Convert.ToDecimal(CASEQTY);
-                        QTYUS = Convert.ToDecimal(QQTY);
+                        GROSSUS = Convert.ToDecimal(GROSSQTY);
                         PALLUS = Convert.ToDecimal(PTOTP);
                     }
                     else
                     {
                         CASECAN = Convert.ToDecimal(CASEQTY);
-                        QTYCAN = Convert.ToDecimal(QQTY);
+                        GROSSCAN = Convert.ToDecimal(GROSSQTY);
                         PALLCAN = Convert.ToDecimal(PTOTP);
                     }
 
@@ -791,26 +791,26 @@ namespace Daily_Email
                     tcscant += CASECAN;
                     tcsust += CASEUS;
 
-                    tgcant += QTYCAN;
-                    tgust += QTYUS;
-                    tgtott += QQTY;
+                    tgcant += GROSSCAN;
+                    tgust += GROSSUS;
+                    tgtott += GROSSQTY;
 
                     tpcant += PALLCAN;
                     tpust += PALLUS;
                     tptott += PTOTP;
 
-                    CAN2t = "0";
-                    US2t = "0";
-                    TOT2t = "0";
                     PCAN2t = "0";
                     PUS2t = "0";
                     PTOT2t = "0";
+                    GCAN2t = "0";
+                    GUS2t = "0";
+                    GTOT2t = "0";
                     QCANt = "0";
                     QUSt = "0";
 
 
-                    NTC8 = Math.Round(Convert.ToDecimal(NTC8), 1).ToString();
-                    try { NTC3 = Math.Round(Convert.ToDecimal(NTC3), 1).ToString(); } catch { }
+                    CASESPERPALLET = Math.Round(Convert.ToDecimal(CASESPERPALLET), 1).ToString();
+                    try { CASEWEIGHT = Math.Round(Convert.ToDecimal(CASEWEIGHT), 1).ToString(); } catch { }
 
                     tpcantott = tpcant.ToString("#,##0.#");
                     tpustott = tpust.ToString("#,##0.#");
@@ -824,13 +824,13 @@ namespace Daily_Email
                     tcstottott = ttotday.ToString("#,##0.#");
 
                     QUSt = CASEUS.ToString("#,##0.#");
-                    PUS2t = QTYUS.ToString("#,##0.#");
-                    US2t = PALLUS.ToString("#,##0.#");
+                    GUS2t = GROSSUS.ToString("#,##0.#");
+                    PUS2t = PALLUS.ToString("#,##0.#");
                     QCANt = CASECAN.ToString("#,##0.#");
-                    PCAN2t = QTYCAN.ToString("#,##0.#");
-                    CAN2t = PALLCAN.ToString("#,##0.#");
-                    PTOT2t = QQTY.ToString("#,##0.#");
-                    TOT2t = PTOTP.ToString("#,##0.#");
+                    GCAN2t = GROSSCAN.ToString("#,##0.#");
+                    PCAN2t = PALLCAN.ToString("#,##0.#");
+                    GTOT2t = GROSSQTY.ToString("#,##0.#");
+                    PTOT2t = PTOTP.ToString("#,##0.#");
 
                     try
                     { tomshipdateo = tomshipdateo.Substring(0, 10); }
@@ -843,7 +843,7 @@ namespace Daily_Email
                     catch { }
 
                     // Argument order must match the columns of dg_TomorrowDetails.
-                    dg_TomorrowDetails.Rows.Add(tomsonbr, tomcampaigno, tomcusto, tomcityo, div, tomorddateo, tomcodeo, tomshipdateo, tomapptimeo, tominvnbro, pkg, LBS1, NTC3, NTC8, QCANt, QUSt, qty, PCAN2t, PUS2t, PTOT2t, CAN2t, US2t, TOT2t);
+                    dg_TomorrowDetails.Rows.Add(tomsonbr, tomcampaigno, tomcusto, tomcityo, div, tomorddateo, tomcodeo, tomshipdateo, tomapptimeo, tominvnbro, pkg, DESC1, CASEWEIGHT, CASESPERPALLET, QCANt, QUSt, qty, GCAN2t, GUS2t, GTOT2t, PCAN2t, PUS2t, PTOT2t);
                 }
                 htmlt = htmlt + "<tr>";
                 htmlt = htmlt + "<td>" + tomsonbr + "</td>";
@@ -866,27 +866,27 @@ namespace Daily_Email
                 dg_TomorrowSummary.Rows.Add(tomsonbr, tomcampaigno, tomcusto, tomcityo, tcscantott, tcsustott, tcstottott, tgcantott, tgustott, tgtottott, tpcantott, tpustott, tptottott, tominvnbro);
                 htmlt = htmlt + "</tr>";
 
-                // The same mapping as today: tomtg* collect cases, tomtp* collect gross, and
-                // tomtc* collect pallets, all parsed back from the rounded strings.
-                try { tomtgcan += Convert.ToDecimal(tcscantott); }
+                // The same mapping as today: tomtcs* collect cases, tomtg* collect gross, and
+                // tomtp* collect pallets, all parsed back from the rounded strings.
+                try { tomtcscan += Convert.ToDecimal(tcscantott); }
                 catch { }
-                try { tomtgus += Convert.ToDecimal(tcsustott); }
+                try { tomtcsus += Convert.ToDecimal(tcsustott); }
                 catch { }
-                try { tomtgtot += Convert.ToDecimal(tcstottott); }
-                catch { }
-
-                try { tomtpcan += Convert.ToDecimal(tgcantott); }
-                catch { }
-                try { tomtpus += Convert.ToDecimal(tgustott); }
-                catch { }
-                try { tomtptot += Convert.ToDecimal(tgtottott); }
+                try { tomtcstot += Convert.ToDecimal(tcstottott); }
                 catch { }
 
-                try { tomtcscan += Convert.ToDecimal(tpcantott); }
+                try { tomtgcan += Convert.ToDecimal(tgcantott); }
                 catch { }
-                try { tomtcsus += Convert.ToDecimal(tpustott); }
+                try { tomtgus += Convert.ToDecimal(tgustott); }
                 catch { }
-                try { tomtcstot += Convert.ToDecimal(tptottott); }
+                try { tomtgtot += Convert.ToDecimal(tgtottott); }
+                catch { }
+
+                try { tomtpcan += Convert.ToDecimal(tpcantott); }
+                catch { }
+                try { tomtpus += Convert.ToDecimal(tpustott); }
+                catch { }
+                try { tomtptot += Convert.ToDecimal(tptottott); }
                 catch { }
 
                
@@ -903,6 +903,10 @@ namespace Daily_Email
                     htmlt = htmlt + "<td><b><u>" + tominvnbro + "</b></u></td>";
                     // The load totals here are written with default decimal formatting, not
                     // "#,##0.#".
+                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcscan + "</u></b></font></td>";
+                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcsus + "</u></b></font></td>";
+                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcstot + "</u></b></font></td>";
+
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtgcan + "</u></b></font></td>";
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtgus + "</u></b></font></td>";
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtgtot + "</u></b></font></td>";
@@ -910,10 +914,6 @@ namespace Daily_Email
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtpcan + "</u></b></font></td>";
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtpus + "</u></b></font></td>";
                     htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtptot + "</u></b></font></td>";
-
-                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcscan + "</u></b></font></td>";
-                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcsus + "</u></b></font></td>";
-                    htmlt = htmlt + "<td><font Color=Black><b><u>" + tomtcstot + "</u></b></font></td>";
 
                     htmlt = htmlt + "</tr>";
                     htmlt = htmlt + "<tr>";
@@ -933,27 +933,27 @@ namespace Daily_Email
                     htmlt = htmlt + "<td>_</td>";
                     htmlt = htmlt + "</tr>";
 
-                    tomAllcancases = tomAllcancases + tomtgcan;
-                    tomAlluscases = tomAlluscases + tomtgus;
-                    tomAllcases = tomAllcases + tomtgtot;
+                    tomAllcancases = tomAllcancases + tomtcscan;
+                    tomAlluscases = tomAlluscases + tomtcsus;
+                    tomAllcases = tomAllcases + tomtcstot;
 
-                    tomAllcanLBS = tomAllcanLBS + tomtpcan;
-                    tomAllusLBS = tomAllusLBS + tomtpus;
-                    tomAllLBS = tomAllLBS + tomtptot;
+                    tomAllcanLBS = tomAllcanLBS + tomtgcan;
+                    tomAllusLBS = tomAllusLBS + tomtgus;
+                    tomAllLBS = tomAllLBS + tomtgtot;
 
-                    tomAllcanpallets = tomAllcanpallets + tomtcscan;
-                    tomAlluspallets = tomAlluspallets + tomtcsus;
-                    tomAllpallets = tomAllpallets + tomtcstot;
+                    tomAllcanpallets = tomAllcanpallets + tomtpcan;
+                    tomAlluspallets = tomAlluspallets + tomtpus;
+                    tomAllpallets = tomAllpallets + tomtptot;
 
+                    tomtcscan = 0;
+                    tomtcsus = 0;
+                    tomtcstot = 0;
                     tomtgcan = 0;
                     tomtgus = 0;
                     tomtgtot = 0;
                     tomtpcan = 0;
                     tomtpus = 0;
                     tomtptot = 0;
-                    tomtcscan = 0;
-                    tomtcsus = 0;
-                    tomtcstot = 0;
                     
                 }
 

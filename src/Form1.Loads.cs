@@ -153,7 +153,7 @@ namespace Daily_Email
             // Progress denominator: the number of "No":" keys plus one. Fields such as Campaign_No
             // do not match, because the key needs a quote right before No. Example: 3 orders give
             // 3 keys, ct2 = 4, and the label shows 25.0%, 50.0%, 75.0%.
-            var ct2 = strso.Replace("\"No\":\"", "~").ToString().Count(x => x == '~') + 1;
+            var ct2 = strso.Replace("\"No\":\"", "~").Count(x => x == '~') + 1;
             // ii != 0 never becomes false in practice. The loop ends only through the break when
             // no order is left at index ii.
             for (int ii = 1; ii != 0; ii++)
@@ -314,20 +314,20 @@ namespace Daily_Email
                     // side, so CA + US always equals ALL.
                     if (div.Contains("DC2") || div.Contains("DELTA"))
                     {
-                        CASEUS = Convert.ToDecimal(CASEQTY);
-                        GROSSUS = Convert.ToDecimal(GROSSQTY);
-                        PALLUS = Convert.ToDecimal(PTOTP);
+                        CASEUS = CASEQTY;
+                        GROSSUS = GROSSQTY;
+                        PALLUS = PTOTP;
                     }
                     else
                     {
-                        CASECAN = Convert.ToDecimal(CASEQTY);
-                        GROSSCAN = Convert.ToDecimal(GROSSQTY);
-                        PALLCAN = Convert.ToDecimal(PTOTP);
+                        CASECAN = CASEQTY;
+                        GROSSCAN = GROSSQTY;
+                        PALLCAN = PTOTP;
                     }
 
                     // Order-level running sums. They grow with each line and are reset only after
                     // the order's summary row is written.
-                    totday += Convert.ToDecimal(CASEQTY);
+                    totday += CASEQTY;
                     cscan += CASECAN;
                     csus += CASEUS;
                     gcan += GROSSCAN;
@@ -637,7 +637,7 @@ namespace Daily_Email
             var tomapptimeo = "";
             var tominvnbro = "";
             // Same progress denominator as today: order keys plus one.
-            var tomct2 = tomstrso.Replace("\"No\":\"", "~").ToString().Count(x => x == '~') + 1;
+            var tomct2 = tomstrso.Replace("\"No\":\"", "~").Count(x => x == '~') + 1;
 
             for (int tomii = 1; tomii != 0; tomii++)
             {
@@ -775,19 +775,19 @@ namespace Daily_Email
                     // DC2 or DELTA means US. Anything else means Canada.
                     if (div.Contains("DC2") || div.Contains("DELTA"))
                     {
-                        CASEUS = Convert.ToDecimal(CASEQTY);
-                        GROSSUS = Convert.ToDecimal(GROSSQTY);
-                        PALLUS = Convert.ToDecimal(PTOTP);
+                        CASEUS = CASEQTY;
+                        GROSSUS = GROSSQTY;
+                        PALLUS = PTOTP;
                     }
                     else
                     {
-                        CASECAN = Convert.ToDecimal(CASEQTY);
-                        GROSSCAN = Convert.ToDecimal(GROSSQTY);
-                        PALLCAN = Convert.ToDecimal(PTOTP);
+                        CASECAN = CASEQTY;
+                        GROSSCAN = GROSSQTY;
+                        PALLCAN = PTOTP;
                     }
 
 
-                    ttotday += Convert.ToDecimal(CASEQTY);
+                    ttotday += CASEQTY;
                     tcscant += CASECAN;
                     tcsust += CASEUS;
 

@@ -58,14 +58,12 @@ namespace Daily_Email
             if (list.Count(x => x == ',') > 0)
             {
                 var emails = list.Split(',');
-                li_SalesEmail.Items.Add(emails[0].ToString());
+                li_SalesEmail.Items.Add(emails[0]);
                 // Index 0 plus 1 to 20 caps the list at 21. For example, 30 addresses add the
                 // first 21.
                 for (int i = 1; i <= 20 && i < emails.Length; i++)
                 {
-                    lefttofquote = emails[i].ToString();
-                    var moveemails = lefttofquote.Split(',');
-                    li_SalesEmail.Items.Add(moveemails[0].ToString());
+                    li_SalesEmail.Items.Add(emails[i]);
                 }
             }
         }

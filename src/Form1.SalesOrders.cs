@@ -41,11 +41,11 @@ namespace Daily_Email
             salesOrderRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
             IRestResponse salesOrderResponse = salesOrderClient.Execute(salesOrderRequest);
             if (!salesOrderResponse.IsSuccessful) { la_Percent.Visible = false; MessageBox.Show("Download failed: " + salesOrderResponse.StatusDescription + salesOrderResponse.ErrorMessage); return; }
-            rightofquote = salesOrderResponse.Content;
+            salesOrders = salesOrderResponse.Content;
             // This is the order count plus one, because split entry 0 is the text before the first
             // "No" key. For example, 3 orders give 4, so the pull progress shows 1/4 = 25.0% on
             // the first order.
-            int totalcount = rightofquote.Replace("\"No\":\"", "~").ToString().Count(x => x == '~') + 1;
+            int totalcount = salesOrders.Replace("\"No\":\"", "~").Count(x => x == '~') + 1;
             int pulled = 0;
             // Runs until the split has no entry at index i, so this loop ends only through the
             // break in the catch below. Index i picks the i-th order in every field split, which
@@ -62,8 +62,8 @@ namespace Daily_Email
                 }
                 try
                 {
-                    lefttofquote = rightofquote.Split(new[] { "\"No\":\"" }, StringSplitOptions.None)[i].ToString();
-                    docnu = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                    orderField = salesOrders.Split(new[] { "\"No\":\"" }, StringSplitOptions.None)[i].ToString();
+                    docnu = orderField.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString();
                 }
                 catch
                 {
@@ -78,37 +78,37 @@ namespace Daily_Email
                     // When a field is missing, the catch keeps the value left over from the
                     // previous order, because these variables are declared outside the loop and
                     // never reset.
-                    lefttofquote = rightofquote.Split(new[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None)[i].ToString();
-                    sctn = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString().ToLower();
+                    orderField = salesOrders.Split(new[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None)[i].ToString();
+                    sctn = orderField.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString().ToLower();
                     sctn = textInfo.ToTitleCase(sctn);
                 }
                 catch { }
                 try
                 {
-                    lefttofquote = rightofquote.Split(new[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None)[i].ToString();
-                    cty = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().ToLower();
+                    orderField = salesOrders.Split(new[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None)[i].ToString();
+                    cty = orderField.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().ToLower();
                     cty = textInfo.ToTitleCase(cty);
                 }
                 catch { }
                 try
                 {
-                    lefttofquote = rightofquote.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None)[i].ToString();
-                    locode = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                    orderField = salesOrders.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None)[i].ToString();
+                    locode = orderField.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString();
                 }
                 catch { }
                 try
                 {
-                    lefttofquote = rightofquote.Split(new[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None)[i].ToString();
+                    orderField = salesOrders.Split(new[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None)[i].ToString();
                     // The first 10 characters keep the yyyy-MM-dd part and drop the time. For
                     // example, "2000-01-31T00:00:00" becomes "2000-01-31".
-                    capd = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().Substring(0, 10);
+                    capd = orderField.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().Substring(0, 10);
                 }
                 catch { }
                 try
                 {
 
-                    lefttofquote = rightofquote.Split(new[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None)[i].ToString();
-                    shpd = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().Substring(0, 10);
+                    orderField = salesOrders.Split(new[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None)[i].ToString();
+                    shpd = orderField.Split(new[] { "\"" }, StringSplitOptions.None)[0].ToString().Substring(0, 10);
                 }
                 catch { }
 
@@ -125,23 +125,23 @@ namespace Daily_Email
                 {
                     try
                     {
-                        lefttofquote = rightofquote.Split(new[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None)[i].ToString();
+                        orderField = salesOrders.Split(new[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None)[i].ToString();
                         // The first 5 characters keep HH:mm from the time value.
-                        capt = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString().Substring(0, 5);
+                        capt = orderField.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString().Substring(0, 5);
                     }
                     catch { }
                     try
                     {
                         // The boolean comes back unquoted, so its value ends at the next comma
                         // instead of at a quote.
-                        lefttofquote = rightofquote.Split(new[] { "\"Completely_Shipped36869\":" }, StringSplitOptions.None)[i].ToString();
-                        compship = lefttofquote.Split(new[] { "," }, StringSplitOptions.None)[0].ToString();
+                        orderField = salesOrders.Split(new[] { "\"Completely_Shipped36869\":" }, StringSplitOptions.None)[i].ToString();
+                        compship = orderField.Split(new[] { "," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
                     try
                     {
-                        lefttofquote = rightofquote.Split(new[] { "\"Campaign_No\":\"" }, StringSplitOptions.None)[i].ToString();
-                        camnu = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString();
+                        orderField = salesOrders.Split(new[] { "\"Campaign_No\":\"" }, StringSplitOptions.None)[i].ToString();
+                        camnu = orderField.Split(new[] { "\"," }, StringSplitOptions.None)[0].ToString();
                     }
                     catch { }
 
@@ -209,14 +209,14 @@ namespace Daily_Email
             }
             la_Percent.Text = "Complete";
             la_Percent.Refresh();
-            int xt = 0; decimal yt = 0, zt2 = 000.0M, zt0 = 000.0M;
+            int defaultQty = 0; decimal orderOutstanding = 0, defaultShare = 000.0M, orderTotal = 000.0M;
             // Every row is compared with every row of the grid, so the cost grows with the square
             // of the line count.
             for (int i = 0, loopTo = dg_SalesData.RowCount - 1; i < loopTo; i++)
             {
-                dg_SalesData.Rows[i].Cells[12].Value = xt;
-                dg_SalesData.Rows[i].Cells[13].Value = xt;
-                dg_SalesData.Rows[i].Cells[14].Value = zt2.ToString("000.0%");
+                dg_SalesData.Rows[i].Cells[12].Value = defaultQty;
+                dg_SalesData.Rows[i].Cells[13].Value = defaultQty;
+                dg_SalesData.Rows[i].Cells[14].Value = defaultShare.ToString("000.0%");
                 string second = DateTime.Now.ToString("ss").Substring(1, 1);
                 if (second == "0" || second == "2" || second == "4" || second == "6" || second == "8")
                 {
@@ -224,10 +224,10 @@ namespace Daily_Email
                     la_Percent.Refresh();
                 }
                 string foundordernum = dg_SalesData.Rows[i].Cells[0].Value.ToString();
-                yt = 0;    // outstanding
-                zt0 = 0;    // total chek
-                // For the current order, this sums the outstanding quantity (yt) and the total
-                // quantity (zt0) over item numbers starting with "A" only.
+                orderOutstanding = 0;
+                orderTotal = 0;
+                // For the current order, this sums the outstanding quantity and the total quantity
+                // over item numbers starting with "A" only.
                 for (int x = 0, loopTo1 = dg_SalesData.RowCount - 1; x < loopTo1; x++)
                 {
                     try
@@ -236,8 +236,8 @@ namespace Daily_Email
                         {
                             if (dg_SalesData.Rows[x].Cells[6].Value.ToString().Substring(0, 1) == "A")
                             {
-                                yt = yt + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value);
-                                zt0 = zt0 + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[7].Value);
+                                orderOutstanding = orderOutstanding + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[8].Value);
+                                orderTotal = orderTotal + Convert.ToDecimal(dg_SalesData.Rows[x].Cells[7].Value);
                             }
                         }
                     }
@@ -245,17 +245,17 @@ namespace Daily_Email
                 }
                 // Defaults are set first, so rows whose item does not start with "A" keep 0, 0 and
                 // "000.0%".
-                dg_SalesData.Rows[i].Cells[12].Value = xt;
-                dg_SalesData.Rows[i].Cells[13].Value = xt;
-                dg_SalesData.Rows[i].Cells[14].Value = zt2.ToString("000.0%");
+                dg_SalesData.Rows[i].Cells[12].Value = defaultQty;
+                dg_SalesData.Rows[i].Cells[13].Value = defaultQty;
+                dg_SalesData.Rows[i].Cells[14].Value = defaultShare.ToString("000.0%");
                 try
                 {
                     if (dg_SalesData.Rows[i].Cells[6].Value.ToString().Substring(0, 1) == "A")
                     {
                         // Column 12 holds the order's summed outstanding quantity and column 13
                         // its summed total, both truncated to whole numbers.
-                        dg_SalesData.Rows[i].Cells[12].Value = Convert.ToInt32(yt);
-                        dg_SalesData.Rows[i].Cells[13].Value = Convert.ToInt32(zt0);
+                        dg_SalesData.Rows[i].Cells[12].Value = Convert.ToInt32(orderOutstanding);
+                        dg_SalesData.Rows[i].Cells[13].Value = Convert.ToInt32(orderTotal);
                         if (dg_SalesData.Rows[i].Cells[8].Value.ToString() != "0")
                         {
                             // This is the share of the order total still outstanding on this line.
@@ -269,7 +269,7 @@ namespace Daily_Email
                 {
                     // A line that fails here, such as one whose order total is 0, falls back to
                     // "000.0%".
-                    dg_SalesData.Rows[i].Cells[14].Value = zt2.ToString("000.0%");
+                    dg_SalesData.Rows[i].Cells[14].Value = defaultShare.ToString("000.0%");
                 }
             }
             // The Sales DC report appends this lot table after its text body. Each tracked

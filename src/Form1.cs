@@ -76,8 +76,8 @@ namespace Daily_Email
         private string serverob = @"X:\Packing Documents\QC-One\";
 
         private string hash = "2Receive";
-        private string rightofquote = "";
-        private string lefttofquote = "";
+        private string salesOrders = "";
+        private string orderField = "";
 
         private string stphrase1 = "";
         private string stphrase2 = "";

@@ -25,7 +25,7 @@ namespace Daily_Email
                 // previous day's changes.
                 dg_changelog.Rows.Clear();
                 dg_changelogfiltered.DataSource = null;
-                string testfilter = "";
+                string nextlink = "";
                 //Load Sales Orders
                 dg_DataSetSalesOrder.ColumnCount = 4;
                 dg_DataSetSalesOrder.Columns[0].HeaderText = "Item No";
@@ -81,19 +81,19 @@ namespace Daily_Email
                         dg_DataSetSalesOrder.Rows.Add(ItemNo, CusNo, DocNo, LineNo);
                         numcom++;
                     }
-                    testfilter = "";
+                    nextlink = "";
                     try
                     {
                         // A nextLink means the service paged the sales lines. Up to four pages are
                         // loaded in total.
-                        testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                        nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                     }
-                    catch { testfilter = ""; }
+                    catch { nextlink = ""; }
 
-                    if (testfilter != "")
+                    if (nextlink != "")
                     {
                         filter = "";
-                        var clientme2 = new RestClient(testfilter);
+                        var clientme2 = new RestClient(nextlink);
                         clientme2.Timeout = -1;
                         var requestme2 = new RestRequest(Method.GET);
                         requestme2.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
@@ -121,17 +121,17 @@ namespace Daily_Email
                             numcom++;
                         }
 
-                        testfilter = "";
+                        nextlink = "";
 
                         try
                         {
-                            testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                            nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                         }
-                        catch { testfilter = ""; }
-                        if (testfilter != "")
+                        catch { nextlink = ""; }
+                        if (nextlink != "")
                         {
                             filter = "";
-                            var clientme3 = new RestClient(testfilter);
+                            var clientme3 = new RestClient(nextlink);
                             clientme3.Timeout = -1;
                             var requestme3 = new RestRequest(Method.GET);
                             requestme3.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
@@ -159,19 +159,19 @@ namespace Daily_Email
                                 numcom++;
                             }
 
-                            testfilter = "";
+                            nextlink = "";
 
                             try
                             {
-                                testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                                nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                             }
-                            catch { testfilter = ""; }
+                            catch { nextlink = ""; }
 
 
-                            if (testfilter != "")
+                            if (nextlink != "")
                             {
                                 filter = "";
-                                var clientme4 = new RestClient(testfilter);
+                                var clientme4 = new RestClient(nextlink);
                                 clientme4.Timeout = -1;
                                 var requestme4 = new RestRequest(Method.GET);
                                 requestme4.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
@@ -199,17 +199,17 @@ namespace Daily_Email
                                     numcom++;
                                 }
 
-                                testfilter = "";
+                                nextlink = "";
 
                                 try
                                 {
-                                    testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                                    nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                                 }
-                                catch { testfilter = ""; }
+                                catch { nextlink = ""; }
 
                                 // A fifth page of sales lines is not loaded. The ERROR message
                                 // marks that the lookup set is incomplete.
-                                if (testfilter != "")
+                                if (nextlink != "")
                                 {
                                     MessageBox.Show("ERROR");
                                 }
@@ -387,18 +387,18 @@ namespace Daily_Email
 
                     // The service returns a nextLink when an hour has more rows than fit on one
                     // page. Up to three pages per hour are read.
-                    testfilter = "";
+                    nextlink = "";
 
                     try
                     {
-                        testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                        nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                     }
-                    catch { testfilter = ""; }
+                    catch { nextlink = ""; }
 
 
-                    if (testfilter != "")
+                    if (nextlink != "")
                     {
-                        client = new RestClient(testfilter);
+                        client = new RestClient(nextlink);
                         client.Timeout = -1;
                         request = new RestRequest(Method.GET);
                         request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
@@ -487,18 +487,18 @@ namespace Daily_Email
                             num = num + 1;
                         }
 
-                        testfilter = "";
+                        nextlink = "";
 
                         try
                         {
-                            testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                            nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                         }
-                        catch { testfilter = ""; }
+                        catch { nextlink = ""; }
 
 
-                        if (testfilter != "")
+                        if (nextlink != "")
                         {
-                            client = new RestClient(testfilter);
+                            client = new RestClient(nextlink);
                             client.Timeout = -1;
                             request = new RestRequest(Method.GET);
                             request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
@@ -587,18 +587,18 @@ namespace Daily_Email
                                 num = num + 1;
                             }
 
-                            testfilter = "";
+                            nextlink = "";
 
                             try
                             {
-                                testfilter = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
+                                nextlink = filter.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None)[1].ToString().Split(new string[] { "\"" }, StringSplitOptions.None)[0].ToString();
                             }
-                            catch { testfilter = ""; }
+                            catch { nextlink = ""; }
 
 
                             // A fourth page in a single hour is not read. The message warns that
                             // this hour's changes are incomplete.
-                            if (testfilter != "")
+                            if (nextlink != "")
                             {
                                 MessageBox.Show("Contact Software Engineer. Max Lines Per Hour Reached");
                             }
@@ -669,7 +669,6 @@ namespace Daily_Email
                 html += "<td><font Color=Blue>Customer</font></td>";
                 html += "<td><font Color=Blue>Description</font></td>";
                 html += "</tr>";
-                string htmlsingle = "";
                 // The summary starts with a heading naming the chosen change type and order type.
                 // All values taken from the service are HTML-encoded before they go into the page.
                 string htmlsingle2 = "<br /><font size=\"3\"><b>" +  WebUtility.HtmlEncode(co_ChangeLogChangeType.Text) + " " + WebUtility.HtmlEncode(co_ChangeLogOrderType.Text) +  " Changes</b></font><br />";
@@ -681,10 +680,6 @@ namespace Daily_Email
                 limitvvt = 0;
                 while (limitvvt < numvvt)
                 {
-                    double dunitprice = 0;
-                    try { dunitprice = Convert.ToDouble(dg_changelogfiltered.Rows[limitvvt].Cells[1].Value) / 10000; } catch { }
-                    String UnitPriceLC = dunitprice.ToString("00.0");
-
                     // The order heading, with date and customer, is written only when the order
                     // number changes, and each change then gets its own indented line. This works
                     // only because the rows are sorted by Order.
@@ -739,7 +734,6 @@ namespace Daily_Email
                 // The page puts together the title with the chosen date, the grouped summary, the
                 // detail table, a row of link buttons and stphrase2.
                 string html2 = "<HTML>\n<HEAD>\n<TITLE>Sample GIF</TITLE>\n</HEAD>\n<BODY><P>\n<h1><Font Color=Red>Change Log for "+ dtp_ChangeLog.Value.ToString("ddd. MMMM dd, yyyy") + "</Font></h1></P>\n" + htmlsingle2 + html + "<div style=\"background-color:grey;color:white;padding:20px\"><tr><td><a href= 'https://portal.example/_layouts/15/sharepoint.aspx' ><button><font size=\"4\">Sharepoint</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://portal.example/sites/erp/training' ><button><font size=\"4\">SOP & Training Document</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://apps.powerapps.com/play/YOUR_APP_ID?tenantId=YOUR_TENANT_ID&source=portal&screenColor=rgba(0%2C%20176%2C%20240%2C%201)' ><button><font size=\"4\">JulianDate</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://app.powerbi.com/home' ><button><font size=\"4\">PowerBI</font></button></a></td></tr>"+stphrase2+"</BODY>\n</HTML>";
-                htmlsingle = html2;
                 // The same HTML is shown in the browser preview and placed in ri_Changelog as raw
                 // text.
                 webBrowserChangelog.DocumentText = html2;

@@ -138,7 +138,7 @@ namespace Daily_Email
             var requestso = new RestRequest(Method.GET);
             // The text box is expected to hold an already encoded Basic credential. It is sent as
             // typed, with nothing added.
-            requestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
+            requestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text);
             var responseso = clientso.Execute(requestso);
             if (!responseso.IsSuccessful) { la_Percent2.Visible = false; bu_LoadsCalcu.Enabled = true; MessageBox.Show("Download failed: " + responseso.StatusDescription + responseso.ErrorMessage); return; }
             string strso = responseso.Content;
@@ -218,7 +218,7 @@ namespace Daily_Email
                 var client = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + sonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text);
                 string strlines = client.Execute(request).Content;
 
                 var div = "";
@@ -626,7 +626,7 @@ namespace Daily_Email
             var tomclientso = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/salesorder?$select=No,External_Document_No,IBNAT_Customer_Appointment_No,IBNAT_Customer_Appointment_Date,IBNAT_Customer_Appointment_Time,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipping_Agent_Code95469,Shipment_Date78900,IBNAT_Appoint_Time,IBNAT_Load_No&$filter=IBNAT_Appoint_Date%20eq%20DateTime%27" + tomappointment + "T00:00:00.0000000%27&$orderby=IBNAT_Load_No,No");
             tomclientso.Timeout = -1;
             var tomrequestso = new RestRequest(Method.GET);
-            tomrequestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
+            tomrequestso.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text);
             string tomstrso = tomclientso.Execute(tomrequestso).Content;
             var tomcampaigno = "";
             var tomcusto = "";
@@ -690,7 +690,7 @@ namespace Daily_Email
                 var clientt = new RestClient(Properties.Settings.Default.erpAddress + "/ErpInstance/OData/Company('SAMPLE%20COMPANY')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code&$filter=Document_No%20eq%20%27" + tomsonbr + "%27%20and%20Type%20eq%20%27Item%27%20and%20startswith(No,'A')&$orderby=Location_Code,No");
                 clientt.Timeout = -1;
                 var request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + this.MAIN_NAVAUTHO.Text);
                 string strlines = clientt.Execute(request).Content;
 
                 var div = "";

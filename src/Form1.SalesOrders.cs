@@ -38,7 +38,7 @@ namespace Daily_Email
             var salesOrderRequest = new RestRequest(Method.GET);
             // Every request uses Basic authentication with the credential text taken from
             // MAIN_NAVAUTHO.
-            salesOrderRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
+            salesOrderRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
             IRestResponse salesOrderResponse = salesOrderClient.Execute(salesOrderRequest);
             if (!salesOrderResponse.IsSuccessful) { la_Percent.Visible = false; MessageBox.Show("Download failed: " + salesOrderResponse.StatusDescription + salesOrderResponse.ErrorMessage); return; }
             salesOrders = salesOrderResponse.Content;
@@ -148,10 +148,10 @@ namespace Daily_Email
                     string salesLines = "";
                     // Only lines of Type Item for this document are requested, so each grid row is
                     // one item line.
-                    var lineClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/IBBI_Sales_Line" + ("?" + "$select=" + "Document_No,Type,No,Quantity,Location_Code,Outstanding_Quantity" + "&" + "$filter=" + "Document_No%20eq%20%27" + "" + docnu + "" + "%27%20and%20Type%20eq%20%27Item%27"));
+                    var lineClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/IBBI_Sales_Line?$select=Document_No,Type,No,Quantity,Location_Code,Outstanding_Quantity&$filter=Document_No%20eq%20%27" + docnu + "%27%20and%20Type%20eq%20%27Item%27");
                     lineClient.Timeout = -1;
                     var lineRequest = new RestRequest(Method.GET);
-                    lineRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
+                    lineRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
                     salesLines = lineClient.Execute(lineRequest).Content;
                     string trac = "";
                     // The loop ends when no further "No" key is found. c indexes the matching
@@ -408,10 +408,10 @@ namespace Daily_Email
                         string reservations = "";
                         // Reservations are filtered to the NFFSALESDC location, this item and this
                         // order number.
-                        var reservationClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Reservations" + ("?" + "$select=" + "Item_No,Location_Code,Lot_No,Source_ID,Quantity_Base" + "&" + "$filter=" + "Location_Code%20eq%20%27NFFSALESDC%27%20and%20Item_No%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "" + "%27%20and%20Source_ID%20eq%20%27" + "" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "" + "%27"));
+                        var reservationClient = new RestClient(Properties.Settings.Default.erpAddress + "/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Reservations?$select=Item_No,Location_Code,Lot_No,Source_ID,Quantity_Base&$filter=Location_Code%20eq%20%27NFFSALESDC%27%20and%20Item_No%20eq%20%27" + dg_SalesData.Rows[x].Cells[6].Value.ToString() + "%27%20and%20Source_ID%20eq%20%27" + dg_SalesData.Rows[x].Cells[0].Value.ToString() + "%27");
                         reservationClient.Timeout = -1;
                         var reservationRequest = new RestRequest(Method.GET);
-                        reservationRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
+                        reservationRequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text);
                         reservations = reservationClient.Execute(reservationRequest).Content;
                         string lotno = "";
                         string qty = "";

@@ -1021,22 +1021,22 @@ namespace Daily_Email
             // 0-100 data range, while the axis is labelled 0 to 100,000. Example: 25,000 cases is
             // plotted as 25. Values are joined with the current culture's ToString, so the decimal
             // point follows the machine's settings.
-            string referrer = "http://chart.googleapis.com/chart?cht=bvg&chd=t:" + todayAllcancases / 100000 * 100 + "," + tomAllcancases / 100000 * 100 + "|" + todayAlluscases / 100000 * 100 + "," + tomAlluscases / 100000 * 100 + "&chs=340x200&chxt=x,y,x,y&chtt=Cases%20to%20Ship%20from%20Canada%20vs.%20United%20States&chdl=CAN|US&chco=FF0000,0404B4&chxr=1,0,100000&chxl=0:|" + appointment + "|" + tomappointment + "|3:|Units%20to%20Ship";
-            string referrer2 = "<img src=" + referrer + " alt=\"Simply Easy Learning\" width=\"340\" height=\"200\">";
+            string charturl = "http://chart.googleapis.com/chart?cht=bvg&chd=t:" + todayAllcancases / 100000 * 100 + "," + tomAllcancases / 100000 * 100 + "|" + todayAlluscases / 100000 * 100 + "," + tomAlluscases / 100000 * 100 + "&chs=340x200&chxt=x,y,x,y&chtt=Cases%20to%20Ship%20from%20Canada%20vs.%20United%20States&chdl=CAN|US&chco=FF0000,0404B4&chxr=1,0,100000&chxl=0:|" + appointment + "|" + tomappointment + "|3:|Units%20to%20Ship";
+            string chartimage = "<img src=" + charturl + " alt=\"Simply Easy Learning\" width=\"340\" height=\"200\">";
 
-            string EmployeeDetails = "";
+            string loadspage = "";
             // Full page: chart, today and tomorrow summaries, both tables, then a link bar.
             // Customer names and cities are inserted without HTML encoding.
-            EmployeeDetails = "<HTML>" +
+            loadspage = "<HTML>" +
  "\n" + "<HEAD>" +
  "\n" + "<TITLE>Sample GIF</TITLE>" +
  "\n" + "</HEAD>" +
  "\n" + "<BODY><P>" +
- "\n" + "<h1><Font Color=Red>Logistics Loads for " + appointment + " & " + tomappointment + "</Font></h1></P>" + "\n" + referrer2 + GROSSIZEC + GROSSIZE + htmlHEADER + html + htmlHEADERt + htmlt +
+ "\n" + "<h1><Font Color=Red>Logistics Loads for " + appointment + " & " + tomappointment + "</Font></h1></P>" + "\n" + chartimage + GROSSIZEC + GROSSIZE + htmlHEADER + html + htmlHEADERt + htmlt +
 "<div style=\"background-color:grey;color:white;padding:20px\"><tr><td><a href= 'https://tenant.sharepoint.example/_layouts/15/sharepoint.aspx' ><button><font size=\"4\">Sharepoint</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://tenant.sharepoint.example/:f:/s/ERPsystem/SHARE_LINK_PLACEHOLDER' ><button><font size=\"4\">SOP & Training Document</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://apps.powerapps.com/play/APP_ID_PLACEHOLDER?tenantId=TENANT_ID_PLACEHOLDER&source=portal&screenColor=rgba(0%2C%20176%2C%20240%2C%201)' ><button><font size=\"4\">JulianDate</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://app.powerbi.com/home' ><button><font size=\"4\">PowerBI</font></button></a></td></tr></BODY>" + "\n" + "</HTML>";
             // The same HTML is rendered in the browser control and kept as raw text in ri_Loads.
-            webBrowserLoads.DocumentText = EmployeeDetails;
-            ri_Loads.Text = EmployeeDetails;
+            webBrowserLoads.DocumentText = loadspage;
+            ri_Loads.Text = loadspage;
 
             la_Percent2.Text = "Complete";
             la_Percent2.Refresh();

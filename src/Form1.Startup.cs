@@ -138,7 +138,7 @@ namespace Daily_Email
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tCreditials are available.\n";
 
                 String TableName = "Creditials";
-                String PathName = @"" + desktob + @"QC-One_Creditials_DB.xlsx";
+                String PathName = desktob + @"QC-One_Creditials_DB.xlsx";
                 OleDb.OleDbConnection Conn = new OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + PathName + ";Extended Properties=Excel 12.0;");
                 OleDb.OleDbDataAdapter da = new OleDb.OleDbDataAdapter("Select * From [" + TableName + "$]", Conn);
                 DataTable dt = new DataTable();
@@ -158,13 +158,12 @@ namespace Daily_Email
                     using (MD5CryptoServiceProvider md5Hash = new MD5CryptoServiceProvider())
                     {
                         byte[] vKeyArray = md5Hash.ComputeHash(UTF8Encoding.UTF8.GetBytes(hash));
-                        TripleDESCryptoServiceProvider aes = new TripleDESCryptoServiceProvider()
+                        using (TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider()
                         {
                             Key = vKeyArray,
                             Mode = CipherMode.ECB,
                             Padding = PaddingMode.PKCS7
-                        };
-                        using (TripleDESCryptoServiceProvider des = aes)
+                        })
                         {
                             ICryptoTransform transform = des.CreateDecryptor();
                             byte[] result1 = transform.TransformFinalBlock(keyToDecrypt1, 0, keyToDecrypt1.Length);
@@ -286,7 +285,7 @@ namespace Daily_Email
                     ri_AdminStartupLog.Text += DateTime.Now + ":\tItem db is available.\n";
 
                     TableName = "Items";
-                    PathName = @"" + desktob + @"QC-One_Items_DB.xlsx";
+                    PathName = desktob + @"QC-One_Items_DB.xlsx";
                     Conn = new OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + PathName + ";Extended Properties=Excel 12.0;");
                     da = new OleDb.OleDbDataAdapter("Select * From [" + TableName + "$]", Conn);
                     dt = new DataTable();
@@ -357,7 +356,7 @@ namespace Daily_Email
                     ri_AdminStartupLog.Text += DateTime.Now + ":\tUOM db is available.\n";
 
                     TableName = "UOM";
-                    PathName = @"" + desktob + @"QC-One_UOM_DB.xlsx";
+                    PathName = desktob + @"QC-One_UOM_DB.xlsx";
                     Conn = new OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + PathName + ";Extended Properties=Excel 12.0;");
                     da = new OleDb.OleDbDataAdapter("Select * From [" + TableName + "$]", Conn);
                     dt = new DataTable();

@@ -14,7 +14,7 @@ namespace Daily_Email
     public partial class Form1 : Form, IDailyEmail_Updatable
     {       private void bu_LoadsEmail_Click(object sender, EventArgs e)
                         {
-                        string linesuse = ri_Loads.Text;
+                        string loadsbody = ri_Loads.Text;
         
                         // Turn off button to avoid multiple clicks
                         bu_LoadsEmail.Enabled = false;
@@ -170,9 +170,9 @@ namespace Daily_Email
 
 
 
-                        // The desktop path is joined directly to the file name, so desktob must
-                        // end with a path separator. The same path is attached to the mail below,
-                        // and the two must stay identical.
+                        // The Daily Email folder path is joined directly to the file name, so
+                        // desktob must end with a path separator. The same path is attached to the
+                        // mail below, and the two must stay identical.
                         excelworkbook.SaveAs(desktob + "CA vs US.xlsx", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         // The workbook is saved and Excel closed before Outlook attaches the file,
                         // so the attachment holds the saved content.
@@ -184,7 +184,6 @@ namespace Daily_Email
                         Outlook._NameSpace ns;
                             
                         string win_username;
-                        string ebody;
                         Outlook.Recipients oRecips;
 
                 win_username = System.Environment.UserName;
@@ -207,9 +206,8 @@ namespace Daily_Email
                                 mailItem.Subject = "Shipment Details";
                                 // The rich-text box's text is read once, before any Excel or
                                 // Outlook work, and is used as the HTML body exactly as typed.
-                                ebody = linesuse;
-                                mailItem.HTMLBody = ebody;
-                                oRecips = (Outlook.Recipients)mailItem.Recipients;
+                                mailItem.HTMLBody = loadsbody;
+                                oRecips = mailItem.Recipients;
                                 // The attachment is added from disk, so this fails if the save
                                 // above did not write the file.
                                 mailItem.Attachments.Add(desktob + "CA vs US.xlsx", Type.Missing, Type.Missing, Type.Missing);
@@ -224,7 +222,7 @@ namespace Daily_Email
                         else
                             {
                                  outlookapp = new Outlook.Application();
-                                 ns = (Outlook.NameSpace)outlookapp.GetNamespace("mapi");
+                                 ns = outlookapp.GetNamespace("mapi");
                                 ns.Logon(System.Reflection.Missing.Value, System.Reflection.Missing.Value, true, true);
 
                                 //Create e-mail item
@@ -233,9 +231,8 @@ namespace Daily_Email
 
                                 //Add recipient(s)
                                 mailItem.Subject = "Shipment Details";
-                                ebody = linesuse;
-                                mailItem.HTMLBody = ebody;
-                                oRecips = (Outlook.Recipients)mailItem.Recipients;
+                                mailItem.HTMLBody = loadsbody;
+                                oRecips = mailItem.Recipients;
                                 mailItem.Attachments.Add(desktob + "CA vs US.xlsx", Type.Missing, Type.Missing, Type.Missing);
                                 // Each distribution address is resolved against the address book
                                 // as it is added, before Send.

@@ -12,7 +12,7 @@ namespace Daily_Email
     public partial class Form1 : Form
     {
         // copy all rows todaydetails
-        private void copyAlltoClipboard()
+        private void copyTodayDetailsToClipboard()
         {
             // SelectAll leaves every cell of the grid selected after the copy, replacing whatever
             // the user had selected.
@@ -28,17 +28,17 @@ namespace Daily_Email
         }
 
         // copy all rows todaySummary
-        private void copyAlltoClipboard2()
+        private void copyTodaySummaryToClipboard()
         {
-            // Same steps as copyAlltoClipboard, but for dg_TodaySummary. The selection is left in
-            // place afterwards.
+            // Same steps as copyTodayDetailsToClipboard, but for dg_TodaySummary. The selection is
+            // left in place afterwards.
             dg_TodaySummary.SelectAll();
             DataObject dataObj = dg_TodaySummary.GetClipboardContent();
             if (dataObj != null)
                 Clipboard.SetDataObject(dataObj);
         }
         // copy all rows tomorrowDetails
-        private void copyAlltoClipboard3()
+        private void copyTomorrowDetailsToClipboard()
         {
             // Same steps, but for dg_TomorrowDetails.
             dg_TomorrowDetails.SelectAll();
@@ -48,7 +48,7 @@ namespace Daily_Email
         }
 
         // copy all rows TomorrowSummary
-        private void copyAlltoClipboard4()
+        private void copyTomorrowSummaryToClipboard()
         {
             // Same steps, but for dg_TomorrowSummary.
             dg_TomorrowSummary.SelectAll();
@@ -428,7 +428,7 @@ namespace Daily_Email
         }
 
         /// <summary>
-        /// This handler shows dg_TodayDetails, the grid copied by copyAlltoClipboard.
+        /// This handler shows dg_TodayDetails, the grid copied by copyTodayDetailsToClipboard.
         /// </summary>
         private void radioButtonD4_CheckedChanged(object sender, EventArgs e)
         {
@@ -442,7 +442,7 @@ namespace Daily_Email
         }
 
         /// <summary>
-        /// This handler shows dg_TodaySummary, the grid copied by copyAlltoClipboard2.
+        /// This handler shows dg_TodaySummary, the grid copied by copyTodaySummaryToClipboard.
         /// </summary>
         private void radioButtonD5_CheckedChanged(object sender, EventArgs e)
         {
@@ -456,7 +456,8 @@ namespace Daily_Email
         }
 
         /// <summary>
-        /// This handler shows dg_TomorrowDetails, the grid copied by copyAlltoClipboard3.
+        /// This handler shows dg_TomorrowDetails, the grid copied by
+        /// copyTomorrowDetailsToClipboard.
         /// </summary>
         private void radioButtonD6_CheckedChanged(object sender, EventArgs e)
         {
@@ -470,7 +471,8 @@ namespace Daily_Email
         }
 
         /// <summary>
-        /// This handler shows dg_TomorrowSummary, the grid copied by copyAlltoClipboard4.
+        /// This handler shows dg_TomorrowSummary, the grid copied by
+        /// copyTomorrowSummaryToClipboard.
         /// </summary>
         private void radioButtonD7_CheckedChanged(object sender, EventArgs e)
         {

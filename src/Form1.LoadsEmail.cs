@@ -32,7 +32,7 @@ namespace Daily_Email
                         // Each paste takes whatever is on the clipboard, so every copy call must
                         // come right before its own sheet's paste. Reordering these pairs puts the
                         // wrong grid on a sheet.
-                        copyAlltoClipboard3();
+                        copyTomorrowDetailsToClipboard();
                         // Called with no position, Add inserts the new sheet before the active one
                         // and makes it active. Sheets are therefore added in reverse order, so the
                         // finished workbook reads: today's Summary, today's Line Details, next
@@ -81,7 +81,7 @@ namespace Daily_Email
 
 
 
-                        copyAlltoClipboard4();
+                        copyTomorrowSummaryToClipboard();
                         Excel.Worksheet EWS = (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         Excel.Range CurrentCell1 = (Excel.Range)EWS.Cells[1, 1];
                         CurrentCell1.Select();
@@ -106,7 +106,7 @@ namespace Daily_Email
                         EWS.Columns[12].AutoFit();
                         EWS.Columns[13].AutoFit();
 
-                        copyAlltoClipboard();
+                        copyTodayDetailsToClipboard();
                         Excel.Worksheet DWS = (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         Excel.Range CurrentCell0 = (Excel.Range)DWS.Cells[1, 1];
                         CurrentCell0.Select();
@@ -141,7 +141,7 @@ namespace Daily_Email
                         DWS.Columns[23].AutoFit();
                         DWS.Columns[24].AutoFit();
 
-                        copyAlltoClipboard2();
+                        copyTodaySummaryToClipboard();
                         Excel.Worksheet DetailDWS = (Excel.Worksheet)excelworkbook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         Excel.Range CurrentCellDetail = (Excel.Range)DetailDWS.Cells[1, 1];
                         CurrentCellDetail.Select();

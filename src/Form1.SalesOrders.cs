@@ -209,7 +209,7 @@ namespace Daily_Email
             }
             la_Percent.Text = "Complete";
             la_Percent.Refresh();
-            int defaultQty = 0; decimal orderOutstanding = 0, defaultShare = 000.0M, orderTotal = 000.0M;
+            int defaultQty = 0; decimal orderOutstanding = 0, defaultShare = 0, orderTotal = 0;
             // Every row is compared with every row of the grid, so the cost grows with the square
             // of the line count.
             for (int i = 0, loopTo = dg_SalesData.RowCount - 1; i < loopTo; i++)
